@@ -1,0 +1,322 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Text;
+
+namespace ISCMS.MasterFiles.Client
+{
+	/// <summary>
+	/// Summary description for List.
+	/// </summary>
+	public class List : ISCMS.Main.List
+	{
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		#region Component Designer generated code
+        private ISCMS.MasterFiles.Client.Control.Item item15;
+        private ISCMS.MasterFiles.Client.Control.Item item14;
+        private ISCMS.MasterFiles.Client.Control.Item item13;
+        private ISCMS.MasterFiles.Client.Control.Item item12;
+        private ISCMS.MasterFiles.Client.Control.Item item11;
+        private ISCMS.MasterFiles.Client.Control.Item item10;
+        private ISCMS.MasterFiles.Client.Control.Item item9;
+        private ISCMS.MasterFiles.Client.Control.Item item8;
+        private ISCMS.MasterFiles.Client.Control.Item item7;
+        private ISCMS.MasterFiles.Client.Control.Item item6;
+        private ISCMS.MasterFiles.Client.Control.Item item5;
+        private ISCMS.MasterFiles.Client.Control.Item item4;
+        private ISCMS.MasterFiles.Client.Control.Item item3;
+        private ISCMS.MasterFiles.Client.Control.Item item2;
+        private ISCMS.MasterFiles.Client.Control.Item item1;
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+		#endregion
+
+		//Load Information
+		public List()
+		{
+			this.InitializeComponent();
+		}
+		public override void LoadB_Click(object sender, System.EventArgs e)
+		{
+			HideControls();
+			RoundLoading.Visible = true;
+			deriveClass = "Client_List";
+			ISCMS.DataAccess.Client mf = new ISCMS.DataAccess.Client();
+
+			data = mf.GetList();
+			LoadList();
+
+			DisplayList(true);
+			RoundLoading.SendToBack();
+			RoundLoading.Visible = false;
+		}
+		private void DisplayList(bool val)
+		{
+			Sr.Visible = val;
+			PN.Visible = val;
+			Footer.Visible = val;
+			Advance_Search.Enabled = val;
+		}
+
+		public override string Make_Expression()
+		{
+			if(ISCMS.Main.List.is_AdvanceSearch == true)
+			{
+				ISCMS.Main.List.is_AdvanceSearch = false;
+				return ISCMS.Main.List.exp;
+			}
+			else
+			{
+				ISCMS.Main.List.exp = " 1 = 1 ";
+				return ISCMS.Main.List.exp;
+			}
+
+		}
+		public override string GetID(int i, int item)
+		{
+			return ISCMS.Main.List.Rows[i]["Goods_ID"].ToString();
+		}
+
+		public override string Item_Row(int i, int item, System.Windows.Forms.Control.ControlCollection coll)
+		{
+			StringBuilder s = new StringBuilder();
+
+			string sn = Convert.ToString( i + 1 );
+			string Name = ISCMS.Main.List.Rows[i]["Client_Name"].ToString();
+			Name = ( Name.Length > 15 ) ? Name.Remove(10) : Name;
+
+			string dimension = ISCMS.Main.List.Rows[i]["Client_Address"].ToString();
+			dimension = ( dimension.Length > 15 ) ? dimension.Remove(15) : dimension;
+
+			string email = ISCMS.Main.List.Rows[i]["Client_Email"].ToString();
+			email = ( email.Length > 15 ) ? email.Remove(15) : email;
+			s.Append( sn ).Append(' ',this.Aligner( 5,sn.Length ) ).Append( "|" );
+			s.Append( Name ).Append( ' ', Aligner(20,Name.Length) ).Append( "|" );
+			s.Append( dimension ).Append( ' ', Aligner(77,dimension.Length) ).Append( "|" );
+			s.Append( email ).Append( ' ', Aligner(57,email.Length) ).Append( "|" );
+			return s.ToString();
+		}
+		private int Aligner(int limit, int length)
+		{
+			if( ( limit - length ) - 1 < 0)
+			{
+				return 0;
+			}
+			return (limit - length) - 1;
+		}
+
+		public override void KeyUpEvent(object sender, KeyEventArgs e)
+		{
+			if( e.Control && !e.Alt )
+			{
+				if(e.Shift)
+				{
+				}
+			}
+			if(e.KeyCode == Keys.Escape)
+			{
+			}
+		}
+
+
+        private void InitializeComponent()
+        {
+            this.item15 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item14 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item13 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item12 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item11 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item10 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item9 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item8 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item7 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item6 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item5 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item4 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item3 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item2 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.item1 = new ISCMS.MasterFiles.Client.Control.Item();
+            this.P2.SuspendLayout();
+            this.PN.SuspendLayout();
+            this.Footer.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // P1
+            // 
+            this.P1.Text = " Clients List";
+            // 
+            // label1
+            // 
+            this.label1.Text = " Clients Information";
+            // 
+            // PN
+            // 
+            this.PN.Controls.Add(this.item15);
+            this.PN.Controls.Add(this.item14);
+            this.PN.Controls.Add(this.item13);
+            this.PN.Controls.Add(this.item12);
+            this.PN.Controls.Add(this.item11);
+            this.PN.Controls.Add(this.item10);
+            this.PN.Controls.Add(this.item9);
+            this.PN.Controls.Add(this.item8);
+            this.PN.Controls.Add(this.item7);
+            this.PN.Controls.Add(this.item6);
+            this.PN.Controls.Add(this.item5);
+            this.PN.Controls.Add(this.item4);
+            this.PN.Controls.Add(this.item3);
+            this.PN.Controls.Add(this.item2);
+            this.PN.Controls.Add(this.item1);
+            // 
+            // RoundLoading
+            // 
+            this.RoundLoading.Value = 3F;
+            // 
+            // item15
+            // 
+            this.item15.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item15.Location = new System.Drawing.Point(0, 322);
+            this.item15.Name = "item15";
+            this.item15.Size = new System.Drawing.Size(992, 23);
+            this.item15.TabIndex = 29;
+            // 
+            // item14
+            // 
+            this.item14.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item14.Location = new System.Drawing.Point(0, 299);
+            this.item14.Name = "item14";
+            this.item14.Size = new System.Drawing.Size(992, 23);
+            this.item14.TabIndex = 28;
+            // 
+            // item13
+            // 
+            this.item13.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item13.Location = new System.Drawing.Point(0, 276);
+            this.item13.Name = "item13";
+            this.item13.Size = new System.Drawing.Size(992, 23);
+            this.item13.TabIndex = 27;
+            // 
+            // item12
+            // 
+            this.item12.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item12.Location = new System.Drawing.Point(0, 253);
+            this.item12.Name = "item12";
+            this.item12.Size = new System.Drawing.Size(992, 23);
+            this.item12.TabIndex = 26;
+            // 
+            // item11
+            // 
+            this.item11.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item11.Location = new System.Drawing.Point(0, 230);
+            this.item11.Name = "item11";
+            this.item11.Size = new System.Drawing.Size(992, 23);
+            this.item11.TabIndex = 25;
+            // 
+            // item10
+            // 
+            this.item10.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item10.Location = new System.Drawing.Point(0, 207);
+            this.item10.Name = "item10";
+            this.item10.Size = new System.Drawing.Size(992, 23);
+            this.item10.TabIndex = 24;
+            // 
+            // item9
+            // 
+            this.item9.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item9.Location = new System.Drawing.Point(0, 184);
+            this.item9.Name = "item9";
+            this.item9.Size = new System.Drawing.Size(992, 23);
+            this.item9.TabIndex = 23;
+            // 
+            // item8
+            // 
+            this.item8.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item8.Location = new System.Drawing.Point(0, 161);
+            this.item8.Name = "item8";
+            this.item8.Size = new System.Drawing.Size(992, 23);
+            this.item8.TabIndex = 22;
+            // 
+            // item7
+            // 
+            this.item7.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item7.Location = new System.Drawing.Point(0, 138);
+            this.item7.Name = "item7";
+            this.item7.Size = new System.Drawing.Size(992, 23);
+            this.item7.TabIndex = 21;
+            // 
+            // item6
+            // 
+            this.item6.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item6.Location = new System.Drawing.Point(0, 115);
+            this.item6.Name = "item6";
+            this.item6.Size = new System.Drawing.Size(992, 23);
+            this.item6.TabIndex = 20;
+            // 
+            // item5
+            // 
+            this.item5.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item5.Location = new System.Drawing.Point(0, 92);
+            this.item5.Name = "item5";
+            this.item5.Size = new System.Drawing.Size(992, 23);
+            this.item5.TabIndex = 19;
+            // 
+            // item4
+            // 
+            this.item4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item4.Location = new System.Drawing.Point(0, 69);
+            this.item4.Name = "item4";
+            this.item4.Size = new System.Drawing.Size(992, 23);
+            this.item4.TabIndex = 18;
+            // 
+            // item3
+            // 
+            this.item3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item3.Location = new System.Drawing.Point(0, 46);
+            this.item3.Name = "item3";
+            this.item3.Size = new System.Drawing.Size(992, 23);
+            this.item3.TabIndex = 17;
+            // 
+            // item2
+            // 
+            this.item2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item2.Location = new System.Drawing.Point(0, 23);
+            this.item2.Name = "item2";
+            this.item2.Size = new System.Drawing.Size(992, 23);
+            this.item2.TabIndex = 16;
+            // 
+            // item1
+            // 
+            this.item1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item1.Location = new System.Drawing.Point(0, 0);
+            this.item1.Name = "item1";
+            this.item1.Size = new System.Drawing.Size(992, 23);
+            this.item1.TabIndex = 15;
+            // 
+            // List
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "List";
+            this.P2.ResumeLayout(false);
+            this.PN.ResumeLayout(false);
+            this.Footer.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+    }
+}
