@@ -322,7 +322,7 @@ namespace ISCMS
             }
         }
 
-        public void SetReadOnlyProcess(Control C, bool b)
+        public void SetReadOnlyProcess(System.Windows.Forms.Control C, bool b)
         {
             string s = "";
             TextBox t;
@@ -333,7 +333,7 @@ namespace ISCMS
             CheckedListBox cLB;
             ListBox lB;
 
-            foreach (Control cont in C.Controls)
+            foreach (System.Windows.Forms.Control cont in C.Controls)
             {
                 s = cont.GetType().ToString();
                 if (s.IndexOf("CheckBox") >= 0)
@@ -432,7 +432,7 @@ namespace ISCMS
             }
         }
 
-        public void UnBindControl(Control C, bool b)
+        public void UnBindControl(System.Windows.Forms.Control C, bool b)
         {
             string s = "";
             TextBox t;
@@ -442,7 +442,7 @@ namespace ISCMS
             DateTimePicker d;
             Label lbl;
 
-            foreach (Control cont in C.Controls)
+            foreach (System.Windows.Forms.Control cont in C.Controls)
             {
                 s = cont.GetType().ToString();
                 if (s.IndexOf("CheckBox") >= 0)

@@ -48,10 +48,10 @@ namespace ISCMS.Main
         /// </summary>
         /// <param name="C"></param>
         /// <param name="b"></param>
-        public void SetReadOnlyProcess(Control C, bool b)
+        public void SetReadOnlyProcess(System.Windows.Forms.Control C, bool b)
         {
             string k = "";
-            foreach (Control c2 in C.Controls)
+            foreach (System.Windows.Forms.Control c2 in C.Controls)
             {
                 k = c2.GetType().ToString();
                 if (k.IndexOf("CheckBox") >= 0)
@@ -151,10 +151,10 @@ namespace ISCMS.Main
         /// </summary>
         /// <param name="C"></param>
         /// <param name="b"></param>
-        public void UnBindControl(Control C, bool b)
+        public void UnBindControl(System.Windows.Forms.Control C, bool b)
         {
             string k = "";
-            foreach (Control c2 in C.Controls)
+            foreach (System.Windows.Forms.Control c2 in C.Controls)
             {
                 k = c2.GetType().ToString();
                 if (k.IndexOf("CheckBox") >= 0)

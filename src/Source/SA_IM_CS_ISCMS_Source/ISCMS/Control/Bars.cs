@@ -8,6 +8,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using Hasan;
+using Pritavik;
 using ISCMS.DataAccess;
 
 

@@ -1,0 +1,133 @@
+-- ISCMS database (SQLite). Booleans are BOOLEAN and dates DATETIME, so that Mono.Data.Sqlite
+-- gives the program the same .NET types as the Access file did.
+
+CREATE TABLE Goods_Unit (
+    Goods_Unit_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Goods_Unit_Name VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE Goods (
+    Goods_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Name VARCHAR(50) NOT NULL,
+    Description VARCHAR(255),
+    Code VARCHAR(50),
+    Goods_Unit_ID INTEGER NOT NULL REFERENCES Goods_Unit(Goods_Unit_ID),
+    Is_Raw_Material BOOLEAN NOT NULL DEFAULT 1
+);
+
+CREATE TABLE [Transaction] (
+    Transaction_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Goods_ID INTEGER NOT NULL REFERENCES Goods(Goods_ID),
+    Job_ID INTEGER NULL,
+    Date DATETIME NOT NULL,
+    Unit DOUBLE NOT NULL,
+    Unit_Cost DOUBLE NOT NULL,
+    Transaction_Type_ID INTEGER NOT NULL,
+    Transaction_Status_ID INTEGER NOT NULL,
+    Is_Raw_Material BOOLEAN NOT NULL
+);
+
+CREATE TABLE Job (
+    Job_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Goods_ID INTEGER NOT NULL REFERENCES Goods(Goods_ID),
+    Unit DOUBLE NOT NULL,
+    Start_Date_Time DATETIME NOT NULL,
+    End_Date_Time DATETIME NOT NULL,
+    Status_ID INTEGER NOT NULL
+);
+
+CREATE TABLE Job_Transaction (
+    Job_Transaction_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Job_ID INTEGER NOT NULL REFERENCES Job(Job_ID),
+    Start_Date_Time DATETIME NOT NULL,
+    End_Date_Time DATETIME NOT NULL,
+    Status_ID INTEGER NOT NULL
+);
+
+CREATE TABLE Carrier (
+    Carrier_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Carrier_name VARCHAR(50) NOT NULL,
+    Carrier_Personal VARCHAR(50),
+    Carrier_Identity VARCHAR(50)
+);
+
+CREATE TABLE Client (
+    Client_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Client_Name VARCHAR(50) NOT NULL,
+    Client_Address VARCHAR(255),
+    Client_Email VARCHAR(50)
+);
+
+CREATE TABLE Supplier (
+    Supplier_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Supplier_Name VARCHAR(50) NOT NULL,
+    Supplier_Address VARCHAR(255),
+    Supplier_Email VARCHAR(50)
+);
+
+CREATE TABLE Transporter (
+    Transporter_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Transporter_Name VARCHAR(50) NOT NULL,
+    Transporter_Address VARCHAR(255),
+    Transporter_Email VARCHAR(50)
+);
+
+CREATE TABLE Employee (
+    Employee_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Employee_Name VARCHAR(50) NOT NULL,
+    Employee_Address VARCHAR(255),
+    Employee_Email VARCHAR(50)
+);
+
+CREATE TABLE Purchase_Order (
+    Purchase_Order_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Supplier_ID INTEGER NOT NULL REFERENCES Supplier(Supplier_ID),
+    Goods_ID INTEGER NOT NULL REFERENCES Goods(Goods_ID),
+    Unit DOUBLE NOT NULL,
+    Unit_Cost DOUBLE NOT NULL,
+    Date DATETIME NOT NULL,
+    Is_Converted BOOLEAN NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Sales_Order (
+    Sales_Order_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Client_ID INTEGER NOT NULL REFERENCES Client(Client_ID),
+    Goods_ID INTEGER NOT NULL REFERENCES Goods(Goods_ID),
+    Unit DOUBLE NOT NULL,
+    Unit_Cost DOUBLE NOT NULL,
+    Date DATETIME NOT NULL,
+    Is_Converted BOOLEAN NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Purchase_Invoice (
+    Purchase_Invoice_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Supplier_ID INTEGER NOT NULL REFERENCES Supplier(Supplier_ID),
+    Goods_ID INTEGER NOT NULL REFERENCES Goods(Goods_ID),
+    Unit DOUBLE NOT NULL,
+    Unit_Cost DOUBLE NOT NULL,
+    Date DATETIME NOT NULL
+);
+
+CREATE TABLE Sales_Invoice (
+    Sales_Invoice_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Client_ID INTEGER NOT NULL REFERENCES Client(Client_ID),
+    Goods_ID INTEGER NOT NULL REFERENCES Goods(Goods_ID),
+    Unit DOUBLE NOT NULL,
+    Unit_Cost DOUBLE NOT NULL,
+    Date DATETIME NOT NULL
+);
+
+-- Every transaction with its goods, as the event lists read it.
+CREATE VIEW vAllEventList AS
+SELECT t.Goods_ID, g.Name, t.Date AS Date_Time, t.Job_ID, t.Unit, t.Unit_Cost,
+       t.Unit * t.Unit_Cost AS Cost, t.Is_Raw_Material, t.Transaction_Type_ID, t.Transaction_Status_ID,
+       CASE WHEN t.Job_ID IS NOT NULL THEN 'manufacturing'
+            WHEN t.Is_Raw_Material THEN 'inbound' ELSE 'outbound' END AS Event_Type,
+       t.Transaction_ID
+FROM [Transaction] t JOIN Goods g ON g.Goods_ID = t.Goods_ID;
+
+-- Saved queries, as an Access file keeps them: run with CommandType.StoredProcedure.
+CREATE TABLE Saved_Query (
+    Name VARCHAR(64) PRIMARY KEY,
+    Sql TEXT NOT NULL
+);

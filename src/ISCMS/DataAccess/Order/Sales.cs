@@ -1,0 +1,14 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+
+namespace ISCMS.DataAccess.Order
+{
+    public class Sales : ISCMS.DataAccess.Access
+    {
+        public DataSet GetList()
+        {
+            return new DataSet();
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+
+namespace ISCMS.DataAccess
+{
+    public class Warehouse : Access
+    {
+        public DataSet GetList()
+        {
+            return new DataSet();
+        }
+
+        public DataSet FinishedGoodsStatusOnDate(string start_Date, string end_Date)
+        {
+            return new DataSet();
+        }
+
+        public DataSet FGAggCostOnDate(string start_Date, string end_Date)
+        {
+            return new DataSet();
+        }
+
+        public DataSet FinishedGoodsStatusOnDateByRM(string start_Date, string end_Date, int goods_ID)
+        {
+            return new DataSet();
+        }
+
+        public DataSet FinishedGoodsStatusOnDateCostAll(string start_Date, string end_Date)
+        {
+            return new DataSet();
+        }
+
+        public DataSet FinishedGoodsStatusOnDateCostByGoods(string start_Date, string end_Date, int goods_ID)
+        {
+            return new DataSet();
+        }
+
+        public DataSet FinishedGoodsStatusOnDateQuantitytAll(string start_Date, string end_Date)
+        {
+            return new DataSet();
+        }
+
+        public DataSet GetKagiList(int goods_ID)
+        {
+            return new DataSet();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ISCMS.Dialog
+{
+    public class Job : Hasan.FormCustom
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ISCMS.Invoice
+{
+    public class PurchaseInvoice : ISCMS.Main.BaseControl
+    {
+    }
+}

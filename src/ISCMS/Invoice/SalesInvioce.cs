@@ -1,0 +1,6 @@
+namespace ISCMS.Invoice
+{
+    public class SalesInvioce : ISCMS.Main.BaseControl
+    {
+    }
+}

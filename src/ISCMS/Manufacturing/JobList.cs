@@ -1,0 +1,6 @@
+namespace ISCMS.Manufacturing
+{
+    public class JobList : ISCMS.Main.List
+    {
+    }
+}

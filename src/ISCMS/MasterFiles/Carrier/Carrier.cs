@@ -1,0 +1,6 @@
+namespace ISCMS.MasterFiles.Carrier
+{
+    public class Carrier : Hasan.FormCustom
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ISCMS.MasterFiles.Client
+{
+    public class Client : Hasan.FormCustom
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ISCMS.MasterFiles.Employee
+{
+    public class Employee : Hasan.FormCustom
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ISCMS.MasterFiles.Goods
+{
+    public class Goods : Hasan.FormCustom
+    {
+    }
+}

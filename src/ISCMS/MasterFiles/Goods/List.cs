@@ -1,0 +1,6 @@
+namespace ISCMS.MasterFiles.Goods
+{
+    public class List : ISCMS.Main.List
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ISCMS.MasterFiles.Invoice
+{
+    public class Invoice : Hasan.FormCustom
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ISCMS.MasterFiles.Order
+{
+    public class Order : Hasan.FormCustom
+    {
+    }
+}

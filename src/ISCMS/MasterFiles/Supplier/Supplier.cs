@@ -1,0 +1,6 @@
+namespace ISCMS.MasterFiles.Supplier
+{
+    public class Supplier : Hasan.FormCustom
+    {
+    }
+}

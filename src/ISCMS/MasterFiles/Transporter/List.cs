@@ -1,0 +1,6 @@
+namespace ISCMS.MasterFiles.Transporter
+{
+    public class List : ISCMS.Main.List
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ISCMS.MasterFiles.Transporter
+{
+    public class Transporter : Hasan.FormCustom
+    {
+    }
+}

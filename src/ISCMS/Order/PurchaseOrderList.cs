@@ -1,0 +1,6 @@
+namespace ISCMS.Order
+{
+    public class PurchaseOrderList : ISCMS.Main.List
+    {
+    }
+}

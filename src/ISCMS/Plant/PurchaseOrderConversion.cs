@@ -1,0 +1,6 @@
+namespace ISCMS.Plant
+{
+    public class PurchaseOrderConversion : ISCMS.Main.BaseControl
+    {
+    }
+}

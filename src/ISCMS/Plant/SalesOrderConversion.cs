@@ -1,0 +1,6 @@
+namespace ISCMS.Plant
+{
+    public class SalesOrderConversion : ISCMS.Main.BaseControl
+    {
+    }
+}
