@@ -131,3 +131,19 @@ CREATE TABLE Saved_Query (
     Name VARCHAR(64) PRIMARY KEY,
     Sql TEXT NOT NULL
 );
+
+-- The lists of invoices and orders: each record with its goods and its party.
+CREATE VIEW vPurchaseInvoiceList AS
+SELECT i.Purchase_Invoice_ID, i.Supplier_ID, s.Supplier_Name, i.Goods_ID, g.Name, g.Description, g.Code,
+       i.Unit, i.Unit_Cost, i.Date
+FROM Purchase_Invoice i JOIN Goods g ON g.Goods_ID = i.Goods_ID JOIN Supplier s ON s.Supplier_ID = i.Supplier_ID;
+
+CREATE VIEW vPurchaseOrderList AS
+SELECT o.Purchase_Order_ID, o.Supplier_ID, s.Supplier_Name, o.Goods_ID, g.Name, g.Description, g.Code,
+       o.Unit, o.Unit_Cost, o.Date, o.Is_Converted
+FROM Purchase_Order o JOIN Goods g ON g.Goods_ID = o.Goods_ID JOIN Supplier s ON s.Supplier_ID = o.Supplier_ID;
+
+CREATE VIEW vSalesOrderList AS
+SELECT o.Sales_Order_ID, o.Client_ID, c.Client_Name, o.Goods_ID, g.Name, g.Description, g.Code,
+       o.Unit, o.Unit_Cost, o.Date, o.Is_Converted
+FROM Sales_Order o JOIN Goods g ON g.Goods_ID = o.Goods_ID JOIN Client c ON c.Client_ID = o.Client_ID;

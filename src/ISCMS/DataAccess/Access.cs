@@ -47,6 +47,83 @@ namespace ISCMS.DataAccess
             return ds;
         }
 
+        /// <summary>
+        /// Runs a query (plain SQL, or a saved query) into table "List".
+        /// </summary>
+        protected DataSet Fill(string commandText, CommandType commandType, params OleDbParameter[] parameters)
+        {
+            DataSet ds = new DataSet();
+
+            con = new OleDbConnection(connection);
+            dsCommand = new OleDbCommand(commandText);
+            dsCommand.Connection = con;
+            dsCommand.CommandType = commandType;
+            foreach (OleDbParameter parameter in parameters)
+                dsCommand.Parameters.Add(parameter);
+
+            try
+            {
+                con.Open();
+
+                IDataReader reader = dsCommand.ExecuteReader();
+                ds.Tables.Add("List");
+                ds.Load(reader, LoadOption.OverwriteChanges, new string[] { "List" });
+                reader.Close();
+            }
+            catch
+            {
+                throw new ApplicationException("Data error.");
+            }
+            finally
+            {
+                con.Close();
+            }
+
+            return ds;
+        }
+
+        /// <summary>
+        /// Runs an insert, update or delete; a statement the database refuses gives its reason.
+        /// </summary>
+        protected int Execute(string commandText, params OleDbParameter[] parameters)
+        {
+            con = new OleDbConnection(connection);
+            dsCommand = new OleDbCommand(commandText);
+            dsCommand.Connection = con;
+            foreach (OleDbParameter parameter in parameters)
+                dsCommand.Parameters.Add(parameter);
+
+            try
+            {
+                con.Open();
+                return dsCommand.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                throw new ApplicationException("Data error: " + ex.Message);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        /// <summary>
+        /// Records one stock movement: type 1 incoming or 2 outgoing, with its status (DESIGN: Transaction).
+        /// </summary>
+        public int AddTransaction(int goods_ID, object job_ID, DateTime date, double unit, double unit_Cost, int transaction_Type_ID, int transaction_Status_ID, bool is_Raw_Material)
+        {
+            return this.Execute("insert into [Transaction] (Goods_ID, Job_ID, [Date], Unit, Unit_Cost, Transaction_Type_ID, Transaction_Status_ID, Is_Raw_Material) values (?, ?, ?, ?, ?, ?, ?, ?)",
+                new OleDbParameter("@Goods_ID", goods_ID),
+                new OleDbParameter("@Job_ID", job_ID ?? DBNull.Value),
+                new OleDbParameter("@Date", date),
+                new OleDbParameter("@Unit", unit),
+                new OleDbParameter("@Unit_Cost", unit_Cost),
+                new OleDbParameter("@Transaction_Type_ID", transaction_Type_ID),
+                new OleDbParameter("@Transaction_Status_ID", transaction_Status_ID),
+                new OleDbParameter("@Is_Raw_Material", is_Raw_Material));
+        }
+
         public DataSet RawMaterialSingleCurrent(int goods_ID, string date)
         {
             return new DataSet();

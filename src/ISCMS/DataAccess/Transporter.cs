@@ -8,7 +8,7 @@ namespace ISCMS.DataAccess
     {
         public DataSet GetList()
         {
-            return new DataSet();
+            return this.Fill("select * from Transporter", CommandType.Text);
         }
     }
 }

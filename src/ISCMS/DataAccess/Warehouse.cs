@@ -8,7 +8,7 @@ namespace ISCMS.DataAccess
     {
         public DataSet GetList()
         {
-            return new DataSet();
+            return this.Fill("select * from vAllEventList where Event_Type = 'outbound'", CommandType.Text);
         }
 
         public DataSet FinishedGoodsStatusOnDate(string start_Date, string end_Date)

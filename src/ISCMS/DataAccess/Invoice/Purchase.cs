@@ -8,7 +8,7 @@ namespace ISCMS.DataAccess.Invoice
     {
         public DataSet GetList()
         {
-            return new DataSet();
+            return this.Fill("select * from vPurchaseInvoiceList", CommandType.Text);
         }
     }
 }

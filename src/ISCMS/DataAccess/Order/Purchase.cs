@@ -8,7 +8,7 @@ namespace ISCMS.DataAccess.Order
     {
         public DataSet GetList()
         {
-            return new DataSet();
+            return this.Fill("select * from vPurchaseOrderList", CommandType.Text);
         }
     }
 }
