@@ -22,6 +22,8 @@ namespace ISCMS.Invoice
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+            for (int n = 0; n < 15; n++)
+                this.PN.Controls.Add(new ISCMS.Invoice.Control.SalesItem());
         }
 
         public override void LoadB_Click(object sender, EventArgs e)

@@ -90,7 +90,7 @@ namespace ISCMS.MasterFiles.Client
 		}
 		public override string GetID(int i, int item)
 		{
-			return ISCMS.Main.List.Rows[i]["Goods_ID"].ToString();
+			return ISCMS.Main.List.Rows[i]["Client_ID"].ToString();
 		}
 
 		public override string Item_Row(int i, int item, System.Windows.Forms.Control.ControlCollection coll)

@@ -97,7 +97,7 @@ namespace ISCMS.MasterFiles.Invoice
 		}
 		public override string GetID(int i, int item)
 		{
-			return ISCMS.Main.List.Rows[i]["Goods_ID"].ToString();
+			return ISCMS.Main.List.Rows[i]["Purchase_Invoice_ID"].ToString();
 		}
 
 		public override string Item_Row(int i, int item, System.Windows.Forms.Control.ControlCollection coll)

@@ -256,7 +256,7 @@ namespace ISCMS.MasterFiles.Supplier
 
         public override string GetID(int i, int item)
         {
-            return Rows[i]["Goods_ID"].ToString();
+            return Rows[i]["Supplier_ID"].ToString();
         }
 
         public override string Item_Row(int i, int item, System.Windows.Forms.Control.ControlCollection coll)

@@ -1,6 +1,285 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+
 namespace ISCMS.MasterFiles.Goods
 {
     public class List : ISCMS.Main.List
     {
+        private System.ComponentModel.IContainer components = null;
+        private ISCMS.Invoice.Control.PurchaseItem item15;
+        private ISCMS.Invoice.Control.PurchaseItem item14;
+        private ISCMS.Invoice.Control.PurchaseItem item13;
+        private ISCMS.Invoice.Control.PurchaseItem item12;
+        private ISCMS.Invoice.Control.PurchaseItem item11;
+        private ISCMS.Invoice.Control.PurchaseItem item10;
+        private ISCMS.Invoice.Control.PurchaseItem item9;
+        private ISCMS.Invoice.Control.PurchaseItem item8;
+        private ISCMS.Invoice.Control.PurchaseItem item7;
+        private ISCMS.Invoice.Control.PurchaseItem item6;
+        private ISCMS.Invoice.Control.PurchaseItem item5;
+        private ISCMS.Invoice.Control.PurchaseItem item4;
+        private ISCMS.Invoice.Control.PurchaseItem item3;
+        private ISCMS.Invoice.Control.PurchaseItem item2;
+        private ISCMS.Invoice.Control.PurchaseItem item1;
+
+        public List()
+        {
+            this.InitializeComponent();
+        }
+
+        public override void LoadB_Click(object sender, EventArgs e)
+        {
+            this.HideControls();
+            this.RoundLoading.Visible = true;
+            deriveClass = "Goods_List";
+            data = new ISCMS.DataAccess.Goods().GetList();
+            this.LoadList();
+            this.DisplayList(true);
+            this.RoundLoading.SendToBack();
+            this.RoundLoading.Visible = false;
+        }
+
+        private void DisplayList(bool val)
+        {
+            this.Sr.Visible = val;
+            this.PN.Visible = val;
+            this.Footer.Visible = val;
+            this.Advance_Search.Enabled = val;
+        }
+
+        public override string Make_Expression()
+        {
+            if (is_AdvanceSearch)
+            {
+                is_AdvanceSearch = false;
+                return exp;
+            }
+            exp = " 1 = 1 ";
+            return exp;
+        }
+
+        public override string GetID(int i, int item)
+        {
+            return Rows[i]["Goods_ID"].ToString();
+        }
+
+        public override string Item_Row(int i, int item, System.Windows.Forms.Control.ControlCollection coll)
+        {
+            StringBuilder sb = new StringBuilder();
+            string sr = Convert.ToString(i + 1);
+            string name = Rows[i]["Name"].ToString();
+            name = name.Length > 20 ? name.Remove(20) : name;
+            string description = Rows[i]["Description"].ToString();
+            description = description.Length > 30 ? description.Remove(30) : description;
+            string code = Rows[i]["Code"].ToString();
+            code = code.Length > 15 ? code.Remove(15) : code;
+            string kind = Convert.ToBoolean(Rows[i]["Is_Raw_Material"]) ? "Raw Material" : "Finished Goods";
+            kind = kind.Length > 15 ? kind.Remove(15) : kind;
+            sb.Append(sr).Append(' ', this.Aligner(5, sr.Length)).Append("|");
+            sb.Append(name).Append(' ', this.Aligner(25, name.Length)).Append("|");
+            sb.Append(description).Append(' ', this.Aligner(55, description.Length)).Append("|");
+            sb.Append(code).Append(' ', this.Aligner(25, code.Length)).Append("|");
+            sb.Append(kind).Append(' ', this.Aligner(20, kind.Length)).Append("|");
+            return sb.ToString();
+        }
+
+        private int Aligner(int limit, int length)
+        {
+            return (limit - length - 1) < 0 ? 0 : (limit - length - 1);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+        private void InitializeComponent()
+        {
+            this.item15 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item14 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item13 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item12 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item11 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item10 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item9 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item8 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item7 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item6 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item5 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item4 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item3 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item2 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.item1 = new ISCMS.Invoice.Control.PurchaseItem();
+            this.P2.SuspendLayout();
+            this.PN.SuspendLayout();
+            this.Footer.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // P1
+            // 
+            this.P1.Text = " Goods List";
+            // 
+            // label1
+            // 
+            this.label1.Text = " Goods Information";
+            // 
+            // PN
+            // 
+            this.PN.Controls.Add(this.item15);
+            this.PN.Controls.Add(this.item14);
+            this.PN.Controls.Add(this.item13);
+            this.PN.Controls.Add(this.item12);
+            this.PN.Controls.Add(this.item11);
+            this.PN.Controls.Add(this.item10);
+            this.PN.Controls.Add(this.item9);
+            this.PN.Controls.Add(this.item8);
+            this.PN.Controls.Add(this.item7);
+            this.PN.Controls.Add(this.item6);
+            this.PN.Controls.Add(this.item5);
+            this.PN.Controls.Add(this.item4);
+            this.PN.Controls.Add(this.item3);
+            this.PN.Controls.Add(this.item2);
+            this.PN.Controls.Add(this.item1);
+            // 
+            // RoundLoading
+            // 
+            this.RoundLoading.Value = 4F;
+            // 
+            // item15
+            // 
+            this.item15.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item15.Location = new System.Drawing.Point(0, 322);
+            this.item15.Name = "item15";
+            this.item15.Size = new System.Drawing.Size(802, 23);
+            this.item15.TabIndex = 14;
+            // 
+            // item14
+            // 
+            this.item14.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item14.Location = new System.Drawing.Point(0, 299);
+            this.item14.Name = "item14";
+            this.item14.Size = new System.Drawing.Size(802, 23);
+            this.item14.TabIndex = 13;
+            // 
+            // item13
+            // 
+            this.item13.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item13.Location = new System.Drawing.Point(0, 276);
+            this.item13.Name = "item13";
+            this.item13.Size = new System.Drawing.Size(802, 23);
+            this.item13.TabIndex = 12;
+            // 
+            // item12
+            // 
+            this.item12.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item12.Location = new System.Drawing.Point(0, 253);
+            this.item12.Name = "item12";
+            this.item12.Size = new System.Drawing.Size(802, 23);
+            this.item12.TabIndex = 11;
+            // 
+            // item11
+            // 
+            this.item11.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item11.Location = new System.Drawing.Point(0, 230);
+            this.item11.Name = "item11";
+            this.item11.Size = new System.Drawing.Size(802, 23);
+            this.item11.TabIndex = 10;
+            // 
+            // item10
+            // 
+            this.item10.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item10.Location = new System.Drawing.Point(0, 207);
+            this.item10.Name = "item10";
+            this.item10.Size = new System.Drawing.Size(802, 23);
+            this.item10.TabIndex = 9;
+            // 
+            // item9
+            // 
+            this.item9.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item9.Location = new System.Drawing.Point(0, 184);
+            this.item9.Name = "item9";
+            this.item9.Size = new System.Drawing.Size(802, 23);
+            this.item9.TabIndex = 8;
+            // 
+            // item8
+            // 
+            this.item8.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item8.Location = new System.Drawing.Point(0, 161);
+            this.item8.Name = "item8";
+            this.item8.Size = new System.Drawing.Size(802, 23);
+            this.item8.TabIndex = 7;
+            // 
+            // item7
+            // 
+            this.item7.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item7.Location = new System.Drawing.Point(0, 138);
+            this.item7.Name = "item7";
+            this.item7.Size = new System.Drawing.Size(802, 23);
+            this.item7.TabIndex = 6;
+            // 
+            // item6
+            // 
+            this.item6.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item6.Location = new System.Drawing.Point(0, 115);
+            this.item6.Name = "item6";
+            this.item6.Size = new System.Drawing.Size(802, 23);
+            this.item6.TabIndex = 5;
+            // 
+            // item5
+            // 
+            this.item5.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item5.Location = new System.Drawing.Point(0, 92);
+            this.item5.Name = "item5";
+            this.item5.Size = new System.Drawing.Size(802, 23);
+            this.item5.TabIndex = 4;
+            // 
+            // item4
+            // 
+            this.item4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item4.Location = new System.Drawing.Point(0, 69);
+            this.item4.Name = "item4";
+            this.item4.Size = new System.Drawing.Size(802, 23);
+            this.item4.TabIndex = 3;
+            // 
+            // item3
+            // 
+            this.item3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item3.Location = new System.Drawing.Point(0, 46);
+            this.item3.Name = "item3";
+            this.item3.Size = new System.Drawing.Size(802, 23);
+            this.item3.TabIndex = 2;
+            // 
+            // item2
+            // 
+            this.item2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item2.Location = new System.Drawing.Point(0, 23);
+            this.item2.Name = "item2";
+            this.item2.Size = new System.Drawing.Size(802, 23);
+            this.item2.TabIndex = 1;
+            // 
+            // item1
+            // 
+            this.item1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.item1.Location = new System.Drawing.Point(0, 0);
+            this.item1.Name = "item1";
+            this.item1.Size = new System.Drawing.Size(802, 23);
+            this.item1.TabIndex = 0;
+            // 
+            // List
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.Name = "List";
+            this.P2.ResumeLayout(false);
+            this.PN.ResumeLayout(false);
+            this.Footer.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+        #endregion
     }
 }

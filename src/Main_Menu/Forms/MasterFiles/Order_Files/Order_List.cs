@@ -53,7 +53,7 @@ namespace ISCMS.MasterFiles.Order
 
         public override string GetID(int i, int item)
         {
-            return Rows[i]["Goods_ID"].ToString();
+            return Rows[i]["Purchase_Order_ID"].ToString();
         }
 
         public override string Item_Row(int i, int item, System.Windows.Forms.Control.ControlCollection coll)
