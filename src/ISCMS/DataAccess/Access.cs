@@ -111,10 +111,10 @@ namespace ISCMS.DataAccess
         /// <summary>
         /// Records one stock movement: type 1 incoming or 2 outgoing, with its status (DESIGN: Transaction).
         /// </summary>
-        public int AddTransaction(int goods_ID, object job_ID, DateTime date, double unit, double unit_Cost, int transaction_Type_ID, int transaction_Status_ID, bool is_Raw_Material)
+        public int AddTransaction(object goods_ID, object job_ID, DateTime date, double unit, double unit_Cost, int transaction_Type_ID, int transaction_Status_ID, bool is_Raw_Material)
         {
             return this.Execute("insert into [Transaction] (Goods_ID, Job_ID, [Date], Unit, Unit_Cost, Transaction_Type_ID, Transaction_Status_ID, Is_Raw_Material) values (?, ?, ?, ?, ?, ?, ?, ?)",
-                new OleDbParameter("@Goods_ID", goods_ID),
+                new OleDbParameter("@Goods_ID", goods_ID ?? DBNull.Value),
                 new OleDbParameter("@Job_ID", job_ID ?? DBNull.Value),
                 new OleDbParameter("@Date", date),
                 new OleDbParameter("@Unit", unit),
