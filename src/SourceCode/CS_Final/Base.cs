@@ -89,9 +89,9 @@ namespace ISCMS
                     return new Plant.EventList();
 
                 case "Sales_Order_Conversion":
-                    return new Plant.PurchaseOrderConversion();
-                case "Purchase_Order_Conversion":
                     return new Plant.SalesOrderConversion();
+                case "Purchase_Order_Conversion":
+                    return new Plant.PurchaseOrderConversion();
                 case "Procurement_Stock":
                     return new Procurement.Stock();
                 case "Procurement_Events":

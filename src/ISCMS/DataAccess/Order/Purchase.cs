@@ -10,5 +10,15 @@ namespace ISCMS.DataAccess.Order
         {
             return this.Fill("select * from vPurchaseOrderList", CommandType.Text);
         }
+
+        public DataSet GetOpenList()
+        {
+            return this.Fill("select * from vPurchaseOrderList where not Is_Converted", CommandType.Text);
+        }
+
+        public int SetConverted(int purchase_Order_ID)
+        {
+            return this.Execute("update Purchase_Order set Is_Converted = 1 where Purchase_Order_ID = ?", new OleDbParameter("@Purchase_Order_ID", purchase_Order_ID));
+        }
     }
 }

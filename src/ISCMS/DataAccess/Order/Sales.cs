@@ -10,5 +10,15 @@ namespace ISCMS.DataAccess.Order
         {
             return this.Fill("select * from vSalesOrderList", CommandType.Text);
         }
+
+        public DataSet GetOpenList()
+        {
+            return this.Fill("select * from vSalesOrderList where not Is_Converted", CommandType.Text);
+        }
+
+        public int SetConverted(int sales_Order_ID)
+        {
+            return this.Execute("update Sales_Order set Is_Converted = 1 where Sales_Order_ID = ?", new OleDbParameter("@Sales_Order_ID", sales_Order_ID));
+        }
     }
 }
