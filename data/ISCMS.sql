@@ -147,3 +147,103 @@ CREATE VIEW vSalesOrderList AS
 SELECT o.Sales_Order_ID, o.Client_ID, c.Client_Name, o.Goods_ID, g.Name, g.Description, g.Code,
        o.Unit, o.Unit_Cost, o.Date, o.Is_Converted
 FROM Sales_Order o JOIN Goods g ON g.Goods_ID = o.Goods_ID JOIN Client c ON c.Client_ID = o.Client_ID;
+
+-- Charts (ISCMS.Main.Chart through PlantSegregation). Each transaction with its day, its kind (type/status),
+-- its cost, and its cost at the average unit cost its goods were received at (1/1), for the profit columns.
+CREATE VIEW vChartTransaction AS
+SELECT t.Goods_ID, date(t.Date) AS Day, t.Is_Raw_Material, t.Transaction_Type_ID, t.Transaction_Status_ID,
+       t.Transaction_Type_ID || '/' || t.Transaction_Status_ID AS Kind, t.Unit, t.Unit * t.Unit_Cost AS Cost,
+       t.Unit * coalesce((SELECT avg(r.Unit_Cost) FROM [Transaction] r WHERE r.Goods_ID = t.Goods_ID
+                          AND r.Transaction_Type_ID = 1 AND r.Transaction_Status_ID = 1), 0) AS Current_Cost
+FROM [Transaction] t;
+
+-- Per day, type, status and kind of goods: units and cost, of one goods, or of all (with Current_Cost).
+INSERT INTO Saved_Query(Name, Sql) VALUES ('TransactionCostQuantityByDayGoods', 'SELECT Day AS Date, Transaction_Type_ID, Transaction_Status_ID, Is_Raw_Material, total(Unit) AS Unit, total(Cost) AS Cost
+ FROM vChartTransaction WHERE Goods_ID = @Goods_ID AND Day BETWEEN @Start_Date AND @End_Date
+ GROUP BY Day, Transaction_Type_ID, Transaction_Status_ID, Is_Raw_Material ORDER BY Day');
+INSERT INTO Saved_Query(Name, Sql) VALUES ('TransactionCostQuatityByDay', 'SELECT Day AS Date, Transaction_Type_ID, Transaction_Status_ID, Is_Raw_Material, total(Unit) AS Unit, total(Cost) AS Cost,
+ total(Current_Cost) AS Current_Cost FROM vChartTransaction WHERE Day BETWEEN @Start_Date AND @End_Date
+ GROUP BY Day, Transaction_Type_ID, Transaction_Status_ID, Is_Raw_Material ORDER BY Day');
+
+-- One row per day with transactions in the period: the position as of that day, summed from @Start_Date,
+-- in units or cost, of one goods (@Goods_ID) or of all raw material / finished goods.
+INSERT INTO Saved_Query(Name, Sql) VALUES ('RawMaterialStatusOnDateByRM', 'SELECT d.Day AS Date,
+ total(CASE s.Kind WHEN ''1/1'' THEN s.Unit END) AS Incomming_Current, total(CASE s.Kind WHEN ''1/2'' THEN s.Unit END) AS Incomming_Expected,
+ total(CASE s.Kind WHEN ''1/3'' THEN s.Unit END) AS Incomming_InProcess, total(CASE s.Kind WHEN ''1/4'' THEN s.Unit END) AS Incomming_Sold,
+ total(CASE s.Kind WHEN ''2/2'' THEN s.Unit END) AS Outgoing_Expected, total(CASE s.Kind WHEN ''2/3'' THEN s.Unit END) AS Outgoing_InProcess,
+ total(CASE s.Kind WHEN ''2/4'' THEN s.Unit END) AS Outgoing_Sold, total(CASE s.Kind WHEN ''2/5'' THEN s.Unit END) AS Outgoing_Finished,
+ total(CASE s.Kind WHEN ''2/6'' THEN s.Unit END) AS Outgoing_Waste
+ FROM (SELECT DISTINCT Day FROM vChartTransaction WHERE Is_Raw_Material AND Goods_ID = @Goods_ID AND Day BETWEEN @Start_Date AND @End_Date) d
+ JOIN vChartTransaction s ON s.Is_Raw_Material AND s.Goods_ID = @Goods_ID AND s.Day BETWEEN @Start_Date AND d.Day GROUP BY d.Day ORDER BY d.Day');
+INSERT INTO Saved_Query(Name, Sql) VALUES ('RawMaterialStatusOnDateCost', 'SELECT d.Day AS Date,
+ total(CASE s.Kind WHEN ''1/1'' THEN s.Cost END) AS Incomming_Current, total(CASE s.Kind WHEN ''1/2'' THEN s.Cost END) AS Incomming_Expected,
+ total(CASE s.Kind WHEN ''1/3'' THEN s.Cost END) AS Incomming_InProcess, total(CASE s.Kind WHEN ''1/4'' THEN s.Cost END) AS Incomming_Sold,
+ total(CASE s.Kind WHEN ''2/2'' THEN s.Cost END) AS Outgoing_Expected, total(CASE s.Kind WHEN ''2/3'' THEN s.Cost END) AS Outgoing_InProcess,
+ total(CASE s.Kind WHEN ''2/4'' THEN s.Cost END) AS Outgoing_Sold, total(CASE s.Kind WHEN ''2/5'' THEN s.Cost END) AS Outgoing_Finished,
+ total(CASE s.Kind WHEN ''2/6'' THEN s.Cost END) AS Outgoing_Waste
+ FROM (SELECT DISTINCT Day FROM vChartTransaction WHERE Is_Raw_Material AND Goods_ID = @Goods_ID AND Day BETWEEN @Start_Date AND @End_Date) d
+ JOIN vChartTransaction s ON s.Is_Raw_Material AND s.Goods_ID = @Goods_ID AND s.Day BETWEEN @Start_Date AND d.Day GROUP BY d.Day ORDER BY d.Day');
+INSERT INTO Saved_Query(Name, Sql) VALUES ('RawMaterialStatusOnDateCostAll', 'SELECT d.Day AS Date,
+ total(CASE s.Kind WHEN ''1/1'' THEN s.Cost END) AS Incomming_Current, total(CASE s.Kind WHEN ''1/2'' THEN s.Cost END) AS Incomming_Expected,
+ total(CASE s.Kind WHEN ''1/3'' THEN s.Cost END) AS Incomming_InProcess, total(CASE s.Kind WHEN ''1/4'' THEN s.Cost END) AS Incomming_Sold,
+ total(CASE s.Kind WHEN ''2/2'' THEN s.Cost END) AS Outgoing_Expected, total(CASE s.Kind WHEN ''2/3'' THEN s.Cost END) AS Outgoing_InProcess,
+ total(CASE s.Kind WHEN ''2/4'' THEN s.Cost END) AS Outgoing_Sold, total(CASE s.Kind WHEN ''2/5'' THEN s.Cost END) AS Outgoing_Finished,
+ total(CASE s.Kind WHEN ''2/6'' THEN s.Cost END) AS Outgoing_Waste
+ FROM (SELECT DISTINCT Day FROM vChartTransaction WHERE Is_Raw_Material AND Day BETWEEN @Start_Date AND @End_Date) d
+ JOIN vChartTransaction s ON s.Is_Raw_Material AND s.Day BETWEEN @Start_Date AND d.Day GROUP BY d.Day ORDER BY d.Day');
+INSERT INTO Saved_Query(Name, Sql) VALUES ('RawMaterialStatusOnDateQuantityAll', 'SELECT d.Day AS Date,
+ total(CASE s.Kind WHEN ''1/1'' THEN s.Unit END) AS Incomming_Current, total(CASE s.Kind WHEN ''1/2'' THEN s.Unit END) AS Incomming_Expected,
+ total(CASE s.Kind WHEN ''1/3'' THEN s.Unit END) AS Incomming_InProcess, total(CASE s.Kind WHEN ''1/4'' THEN s.Unit END) AS Incomming_Sold,
+ total(CASE s.Kind WHEN ''2/2'' THEN s.Unit END) AS Outgoing_Expected, total(CASE s.Kind WHEN ''2/3'' THEN s.Unit END) AS Outgoing_InProcess,
+ total(CASE s.Kind WHEN ''2/4'' THEN s.Unit END) AS Outgoing_Sold, total(CASE s.Kind WHEN ''2/5'' THEN s.Unit END) AS Outgoing_Finished,
+ total(CASE s.Kind WHEN ''2/6'' THEN s.Unit END) AS Outgoing_Waste
+ FROM (SELECT DISTINCT Day FROM vChartTransaction WHERE Is_Raw_Material AND Day BETWEEN @Start_Date AND @End_Date) d
+ JOIN vChartTransaction s ON s.Is_Raw_Material AND s.Day BETWEEN @Start_Date AND d.Day GROUP BY d.Day ORDER BY d.Day');
+INSERT INTO Saved_Query(Name, Sql) VALUES ('FinishedGoodsStatusOnDateByRM', 'SELECT d.Day AS Date,
+ total(CASE s.Kind WHEN ''1/1'' THEN s.Unit END) AS Incomming_Current, total(CASE s.Kind WHEN ''1/2'' THEN s.Unit END) AS Incomming_Expected,
+ total(CASE s.Kind WHEN ''1/3'' THEN s.Unit END) AS Incomming_InProcess, total(CASE s.Kind WHEN ''1/4'' THEN s.Unit END) AS Incomming_Sold,
+ total(CASE s.Kind WHEN ''2/2'' THEN s.Unit END) AS Outgoing_Expected, total(CASE s.Kind WHEN ''2/3'' THEN s.Unit END) AS Outgoing_InProcess,
+ total(CASE s.Kind WHEN ''2/4'' THEN s.Unit END) AS Outgoing_Sold, total(CASE s.Kind WHEN ''2/5'' THEN s.Unit END) AS Outgoing_Finished,
+ total(CASE s.Kind WHEN ''2/6'' THEN s.Unit END) AS Outgoing_Waste
+ FROM (SELECT DISTINCT Day FROM vChartTransaction WHERE NOT Is_Raw_Material AND Goods_ID = @Goods_ID AND Day BETWEEN @Start_Date AND @End_Date) d
+ JOIN vChartTransaction s ON NOT s.Is_Raw_Material AND s.Goods_ID = @Goods_ID AND s.Day BETWEEN @Start_Date AND d.Day GROUP BY d.Day ORDER BY d.Day');
+INSERT INTO Saved_Query(Name, Sql) VALUES ('FinishedGoodsStatusOnDateCostByGoods', 'SELECT d.Day AS Date,
+ total(CASE s.Kind WHEN ''1/1'' THEN s.Cost END) AS Incomming_Current, total(CASE s.Kind WHEN ''1/2'' THEN s.Cost END) AS Incomming_Expected,
+ total(CASE s.Kind WHEN ''1/3'' THEN s.Cost END) AS Incomming_InProcess, total(CASE s.Kind WHEN ''1/4'' THEN s.Cost END) AS Incomming_Sold,
+ total(CASE s.Kind WHEN ''2/2'' THEN s.Cost END) AS Outgoing_Expected, total(CASE s.Kind WHEN ''2/3'' THEN s.Cost END) AS Outgoing_InProcess,
+ total(CASE s.Kind WHEN ''2/4'' THEN s.Cost END) AS Outgoing_Sold, total(CASE s.Kind WHEN ''2/5'' THEN s.Cost END) AS Outgoing_Finished,
+ total(CASE s.Kind WHEN ''2/6'' THEN s.Cost END) AS Outgoing_Waste, total(CASE s.Kind WHEN ''2/4'' THEN s.Cost - s.Current_Cost END) AS Gross_Profit
+ FROM (SELECT DISTINCT Day FROM vChartTransaction WHERE NOT Is_Raw_Material AND Goods_ID = @Goods_ID AND Day BETWEEN @Start_Date AND @End_Date) d
+ JOIN vChartTransaction s ON NOT s.Is_Raw_Material AND s.Goods_ID = @Goods_ID AND s.Day BETWEEN @Start_Date AND d.Day GROUP BY d.Day ORDER BY d.Day');
+INSERT INTO Saved_Query(Name, Sql) VALUES ('FinishedGoodsStatusOnDateCostAll', 'SELECT d.Day AS Date,
+ total(CASE s.Kind WHEN ''1/1'' THEN s.Cost END) AS Incomming_Current, total(CASE s.Kind WHEN ''1/2'' THEN s.Cost END) AS Incomming_Expected,
+ total(CASE s.Kind WHEN ''1/3'' THEN s.Cost END) AS Incomming_InProcess, total(CASE s.Kind WHEN ''1/4'' THEN s.Cost END) AS Incomming_Sold,
+ total(CASE s.Kind WHEN ''2/2'' THEN s.Cost END) AS Outgoing_Expected, total(CASE s.Kind WHEN ''2/3'' THEN s.Cost END) AS Outgoing_InProcess,
+ total(CASE s.Kind WHEN ''2/4'' THEN s.Cost END) AS Outgoing_Sold, total(CASE s.Kind WHEN ''2/5'' THEN s.Cost END) AS Outgoing_Finished,
+ total(CASE s.Kind WHEN ''2/6'' THEN s.Cost END) AS Outgoing_Waste, total(CASE s.Kind WHEN ''2/4'' THEN s.Cost - s.Current_Cost END) AS Gross_Profit
+ FROM (SELECT DISTINCT Day FROM vChartTransaction WHERE NOT Is_Raw_Material AND Day BETWEEN @Start_Date AND @End_Date) d
+ JOIN vChartTransaction s ON NOT s.Is_Raw_Material AND s.Day BETWEEN @Start_Date AND d.Day GROUP BY d.Day ORDER BY d.Day');
+INSERT INTO Saved_Query(Name, Sql) VALUES ('FinishedGoodsStatusOnDateQuantityAll', 'SELECT d.Day AS Date,
+ total(CASE s.Kind WHEN ''1/1'' THEN s.Unit END) AS Incomming_Current, total(CASE s.Kind WHEN ''1/2'' THEN s.Unit END) AS Incomming_Expected,
+ total(CASE s.Kind WHEN ''1/3'' THEN s.Unit END) AS Incomming_InProcess, total(CASE s.Kind WHEN ''1/4'' THEN s.Unit END) AS Incomming_Sold,
+ total(CASE s.Kind WHEN ''2/2'' THEN s.Unit END) AS Outgoing_Expected, total(CASE s.Kind WHEN ''2/3'' THEN s.Unit END) AS Outgoing_InProcess,
+ total(CASE s.Kind WHEN ''2/4'' THEN s.Unit END) AS Outgoing_Sold, total(CASE s.Kind WHEN ''2/5'' THEN s.Unit END) AS Outgoing_Finished,
+ total(CASE s.Kind WHEN ''2/6'' THEN s.Unit END) AS Outgoing_Waste
+ FROM (SELECT DISTINCT Day FROM vChartTransaction WHERE NOT Is_Raw_Material AND Day BETWEEN @Start_Date AND @End_Date) d
+ JOIN vChartTransaction s ON NOT s.Is_Raw_Material AND s.Day BETWEEN @Start_Date AND d.Day GROUP BY d.Day ORDER BY d.Day');
+
+-- One row per goods with transactions in the period: its cost sums over the period.
+INSERT INTO Saved_Query(Name, Sql) VALUES ('RMAggRMCostOnDateNoNull', 'SELECT s.Goods_ID,
+ total(CASE s.Kind WHEN ''1/1'' THEN s.Cost END) AS Incomming_Current, total(CASE s.Kind WHEN ''1/2'' THEN s.Cost END) AS Incomming_Expected,
+ total(CASE s.Kind WHEN ''1/3'' THEN s.Cost END) AS Incomming_InProcess, total(CASE s.Kind WHEN ''1/4'' THEN s.Cost END) AS Incomming_Sold,
+ total(CASE s.Kind WHEN ''2/2'' THEN s.Cost END) AS Outgoing_Expected, total(CASE s.Kind WHEN ''2/3'' THEN s.Cost END) AS Outgoing_InProcess,
+ total(CASE s.Kind WHEN ''2/4'' THEN s.Cost END) AS Outgoing_Sold, total(CASE s.Kind WHEN ''2/5'' THEN s.Cost END) AS Outgoing_Finished,
+ total(CASE s.Kind WHEN ''2/6'' THEN s.Cost END) AS Outgoing_Waste
+ FROM vChartTransaction s WHERE s.Is_Raw_Material AND s.Day BETWEEN @Start_Date AND @End_Date GROUP BY s.Goods_ID ORDER BY s.Goods_ID');
+INSERT INTO Saved_Query(Name, Sql) VALUES ('FGAggCostOnDate', 'SELECT s.Goods_ID,
+ total(CASE s.Kind WHEN ''1/1'' THEN s.Cost END) AS Incomming_Current, total(CASE s.Kind WHEN ''1/2'' THEN s.Cost END) AS Incomming_Expected,
+ total(CASE s.Kind WHEN ''1/3'' THEN s.Cost END) AS Incomming_InProcess, total(CASE s.Kind WHEN ''1/4'' THEN s.Cost END) AS Incomming_Sold,
+ total(CASE s.Kind WHEN ''2/2'' THEN s.Cost END) AS Outgoing_Expected, total(CASE s.Kind WHEN ''2/3'' THEN s.Cost END) AS Outgoing_InProcess,
+ total(CASE s.Kind WHEN ''2/4'' THEN s.Cost END) AS Outgoing_Sold, total(CASE s.Kind WHEN ''2/5'' THEN s.Cost END) AS Outgoing_Finished,
+ total(CASE s.Kind WHEN ''2/6'' THEN s.Cost END) AS Outgoing_Waste, total(CASE s.Kind WHEN ''2/4'' THEN s.Cost - s.Current_Cost END) AS Gross_Profit
+ FROM vChartTransaction s WHERE NOT s.Is_Raw_Material AND s.Day BETWEEN @Start_Date AND @End_Date GROUP BY s.Goods_ID ORDER BY s.Goods_ID');

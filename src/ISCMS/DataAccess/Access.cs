@@ -129,14 +129,24 @@ namespace ISCMS.DataAccess
             return new DataSet();
         }
 
+        /// <summary>
+        /// Runs a saved query over the days from start_Date to end_Date (yyyy-MM-dd), for one goods when given.
+        /// </summary>
+        protected DataSet FillPeriod(string savedQuery, string start_Date, string end_Date, int? goods_ID = null)
+        {
+            OleDbParameter start = new OleDbParameter("@Start_Date", start_Date), end = new OleDbParameter("@End_Date", end_Date);
+            return goods_ID == null ? this.Fill(savedQuery, CommandType.StoredProcedure, start, end)
+                : this.Fill(savedQuery, CommandType.StoredProcedure, start, end, new OleDbParameter("@Goods_ID", goods_ID.Value));
+        }
+
         public DataSet TransactionCostQuantityByDayGoods(string start_Date, string end_Date, int goods_ID)
         {
-            return new DataSet();
+            return this.FillPeriod("TransactionCostQuantityByDayGoods", start_Date, end_Date, goods_ID);
         }
 
         public DataSet TransactionCostQuatityByDay(string start_Date, string end_Date)
         {
-            return new DataSet();
+            return this.FillPeriod("TransactionCostQuatityByDay", start_Date, end_Date);
         }
     }
 }

@@ -18,32 +18,32 @@ namespace ISCMS.DataAccess
 
         public DataSet FGAggCostOnDate(string start_Date, string end_Date)
         {
-            return new DataSet();
+            return this.FillPeriod("FGAggCostOnDate", start_Date, end_Date);
         }
 
         public DataSet FinishedGoodsStatusOnDateByRM(string start_Date, string end_Date, int goods_ID)
         {
-            return new DataSet();
+            return this.FillPeriod("FinishedGoodsStatusOnDateByRM", start_Date, end_Date, goods_ID);
         }
 
         public DataSet FinishedGoodsStatusOnDateCostAll(string start_Date, string end_Date)
         {
-            return new DataSet();
+            return this.FillPeriod("FinishedGoodsStatusOnDateCostAll", start_Date, end_Date);
         }
 
         public DataSet FinishedGoodsStatusOnDateCostByGoods(string start_Date, string end_Date, int goods_ID)
         {
-            return new DataSet();
+            return this.FillPeriod("FinishedGoodsStatusOnDateCostByGoods", start_Date, end_Date, goods_ID);
         }
 
         public DataSet FinishedGoodsStatusOnDateQuantitytAll(string start_Date, string end_Date)
         {
-            return new DataSet();
+            return this.FillPeriod("FinishedGoodsStatusOnDateQuantityAll", start_Date, end_Date);
         }
 
         public DataSet GetKagiList(int goods_ID)
         {
-            return new DataSet();
+            return this.Fill("SELECT Goods_ID, Unit, Unit_Cost, Date, Transaction_Status_ID, Transaction_Type_ID FROM [Transaction] WHERE NOT Is_Raw_Material AND Goods_ID = ?", CommandType.Text, new OleDbParameter("@Goods_ID", goods_ID));
         }
     }
 }

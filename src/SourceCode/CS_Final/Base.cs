@@ -225,7 +225,7 @@ namespace ISCMS
                 case "FG_WIP_By_Cost_Aggregation_Pie":
                 case "FG_Consumed_By_Cost_Aggregation_Pie":
                 case "FG_In_Transit_By_Cost_Aggregation_Pie":
-                    return new Chart(Form, Chart.PlantSegment.Warehouse, Chart.Charts.Pie, Chart.ChartBy.Rate, false);
+                    return new Chart(Form, Chart.PlantSegment.Warehouse, Chart.Charts.Pie, Chart.ChartBy.Cumulative_Cost, false);
                 case "FG_Waste_By_Quantity_Aggregation_Pie":
                 case "FG_WIP_By_Quantity_Aggregation_Pie":
                 case "FG_Consumed_By_Quantity_Aggregation_Pie":
