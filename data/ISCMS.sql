@@ -147,3 +147,21 @@ CREATE VIEW vSalesOrderList AS
 SELECT o.Sales_Order_ID, o.Client_ID, c.Client_Name, o.Goods_ID, g.Name, g.Description, g.Code,
        o.Unit, o.Unit_Cost, o.Date, o.Is_Converted
 FROM Sales_Order o JOIN Goods g ON g.Goods_ID = o.Goods_ID JOIN Client c ON c.Client_ID = o.Client_ID;
+
+-- Stock and event views (Bars, GoodsBalloon): each goods' units under each status, from @Start_Date to @End_Date
+INSERT INTO Saved_Query(Name, Sql) VALUES ('RawMaterialStatusOnDate',
+'SELECT @End_Date AS Date, g.Goods_ID,
+    total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 1 THEN t.Unit END) AS Incomming_Current,
+    total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 2 THEN t.Unit END) AS Incomming_Expected,
+    total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 3 THEN t.Unit END) AS Incomming_InProcess,
+    total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 4 THEN t.Unit END) AS Incomming_Sold,
+    total(CASE WHEN t.Transaction_Type_ID = 2 AND t.Transaction_Status_ID = 2 THEN t.Unit END) AS Outgoing_Expected,
+    total(CASE WHEN t.Transaction_Type_ID = 2 AND t.Transaction_Status_ID = 3 THEN t.Unit END) AS Outgoing_InProcess,
+    total(CASE WHEN t.Transaction_Type_ID = 2 AND t.Transaction_Status_ID = 4 THEN t.Unit END) AS Outgoing_Sold,
+    total(CASE WHEN t.Transaction_Type_ID = 2 AND t.Transaction_Status_ID = 5 THEN t.Unit END) AS Outgoing_Finished,
+    total(CASE WHEN t.Transaction_Type_ID = 2 AND t.Transaction_Status_ID = 6 THEN t.Unit END) AS Outgoing_Waste
+FROM Goods g LEFT JOIN [Transaction] t ON t.Goods_ID = g.Goods_ID AND date(t.Date) BETWEEN @Start_Date AND @End_Date
+WHERE g.Is_Raw_Material
+GROUP BY g.Goods_ID ORDER BY g.Goods_ID');
+INSERT INTO Saved_Query(Name, Sql) SELECT 'FinishedGoodsStatusOnDate', replace(Sql, 'WHERE g.Is_Raw_Material', 'WHERE NOT g.Is_Raw_Material') FROM Saved_Query WHERE Name = 'RawMaterialStatusOnDate';
+INSERT INTO Saved_Query(Name, Sql) SELECT 'RawMaterialSingleCurrent', replace(Sql, 'WHERE g.Is_Raw_Material', 'WHERE g.Goods_ID = @Goods_ID') FROM Saved_Query WHERE Name = 'RawMaterialStatusOnDate';

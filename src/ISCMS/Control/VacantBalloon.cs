@@ -1,9 +1,14 @@
 namespace ISCMS.Control
 {
-    public class VacantBalloon : Pritavik.CBalloonBase
+    /// <summary>
+    /// Says that nothing is recorded where the mouse is.
+    /// </summary>
+    public class VacantBalloon : Balloon
     {
         public VacantBalloon(string tag, string id)
         {
+            SetHeader("Nothing recorded here", System.Drawing.Color.Gray);
+            SetLines(tag, id);
         }
     }
 }

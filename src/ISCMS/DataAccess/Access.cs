@@ -124,9 +124,30 @@ namespace ISCMS.DataAccess
                 new OleDbParameter("@Is_Raw_Material", is_Raw_Material));
         }
 
+        /// <summary>
+        /// The first day a stock position is counted from.
+        /// </summary>
+        public const string First_Date = "1900-01-01";
+
+        /// <summary>
+        /// The position of one goods (of any kind) on a date: one row, zeros where nothing is recorded.
+        /// </summary>
         public DataSet RawMaterialSingleCurrent(int goods_ID, string date)
         {
-            return new DataSet();
+            return this.Fill("RawMaterialSingleCurrent", CommandType.StoredProcedure,
+                new OleDbParameter("@Start_Date", First_Date),
+                new OleDbParameter("@End_Date", date),
+                new OleDbParameter("@Goods_ID", goods_ID));
+        }
+
+        /// <summary>
+        /// The transactions of raw material or of finished goods on one day (yyyy-MM-dd).
+        /// </summary>
+        public DataSet TransactionOnDate(string date, bool is_Raw_Material)
+        {
+            return this.Fill("select * from vAllEventList where date(Date_Time) = ? and Is_Raw_Material = ? order by Date_Time, Transaction_ID", CommandType.Text,
+                new OleDbParameter("@Date", date),
+                new OleDbParameter("@Is_Raw_Material", is_Raw_Material));
         }
 
         public DataSet TransactionCostQuantityByDayGoods(string start_Date, string end_Date, int goods_ID)

@@ -13,7 +13,11 @@ namespace ISCMS.DataAccess
 
         public DataSet FinishedGoodsStatusOnDate(string start_Date, string end_Date)
         {
-            return new DataSet();
+            DataSet ds = this.Fill("FinishedGoodsStatusOnDate", CommandType.StoredProcedure,
+                new OleDbParameter("@Start_Date", start_Date),
+                new OleDbParameter("@End_Date", end_Date));
+            ds.Tables[0].TableName = "GoodsCurrent";
+            return ds;
         }
 
         public DataSet FGAggCostOnDate(string start_Date, string end_Date)
