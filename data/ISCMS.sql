@@ -247,3 +247,20 @@ INSERT INTO Saved_Query(Name, Sql) VALUES ('FGAggCostOnDate', 'SELECT s.Goods_ID
  total(CASE s.Kind WHEN ''2/4'' THEN s.Cost END) AS Outgoing_Sold, total(CASE s.Kind WHEN ''2/5'' THEN s.Cost END) AS Outgoing_Finished,
  total(CASE s.Kind WHEN ''2/6'' THEN s.Cost END) AS Outgoing_Waste, total(CASE s.Kind WHEN ''2/4'' THEN s.Cost - s.Current_Cost END) AS Gross_Profit
  FROM vChartTransaction s WHERE NOT s.Is_Raw_Material AND s.Day BETWEEN @Start_Date AND @End_Date GROUP BY s.Goods_ID ORDER BY s.Goods_ID');
+-- Stock and event views (Bars, GoodsBalloon): each goods' units under each status, from @Start_Date to @End_Date
+INSERT INTO Saved_Query(Name, Sql) VALUES ('RawMaterialStatusOnDate',
+'SELECT @End_Date AS Date, g.Goods_ID,
+    total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 1 THEN t.Unit END) AS Incomming_Current,
+    total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 2 THEN t.Unit END) AS Incomming_Expected,
+    total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 3 THEN t.Unit END) AS Incomming_InProcess,
+    total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 4 THEN t.Unit END) AS Incomming_Sold,
+    total(CASE WHEN t.Transaction_Type_ID = 2 AND t.Transaction_Status_ID = 2 THEN t.Unit END) AS Outgoing_Expected,
+    total(CASE WHEN t.Transaction_Type_ID = 2 AND t.Transaction_Status_ID = 3 THEN t.Unit END) AS Outgoing_InProcess,
+    total(CASE WHEN t.Transaction_Type_ID = 2 AND t.Transaction_Status_ID = 4 THEN t.Unit END) AS Outgoing_Sold,
+    total(CASE WHEN t.Transaction_Type_ID = 2 AND t.Transaction_Status_ID = 5 THEN t.Unit END) AS Outgoing_Finished,
+    total(CASE WHEN t.Transaction_Type_ID = 2 AND t.Transaction_Status_ID = 6 THEN t.Unit END) AS Outgoing_Waste
+FROM Goods g LEFT JOIN [Transaction] t ON t.Goods_ID = g.Goods_ID AND date(t.Date) BETWEEN @Start_Date AND @End_Date
+WHERE g.Is_Raw_Material
+GROUP BY g.Goods_ID ORDER BY g.Goods_ID');
+INSERT INTO Saved_Query(Name, Sql) SELECT 'FinishedGoodsStatusOnDate', replace(Sql, 'WHERE g.Is_Raw_Material', 'WHERE NOT g.Is_Raw_Material') FROM Saved_Query WHERE Name = 'RawMaterialStatusOnDate';
+INSERT INTO Saved_Query(Name, Sql) SELECT 'RawMaterialSingleCurrent', replace(Sql, 'WHERE g.Is_Raw_Material', 'WHERE g.Goods_ID = @Goods_ID') FROM Saved_Query WHERE Name = 'RawMaterialStatusOnDate';

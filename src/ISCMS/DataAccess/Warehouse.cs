@@ -13,7 +13,9 @@ namespace ISCMS.DataAccess
 
         public DataSet FinishedGoodsStatusOnDate(string start_Date, string end_Date)
         {
-            return new DataSet();
+            DataSet ds = this.FillPeriod("FinishedGoodsStatusOnDate", start_Date, end_Date);
+            ds.Tables[0].TableName = "GoodsCurrent";
+            return ds;
         }
 
         public DataSet FGAggCostOnDate(string start_Date, string end_Date)
