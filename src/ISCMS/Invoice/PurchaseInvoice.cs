@@ -14,7 +14,7 @@ namespace ISCMS.Invoice
 
         public override int Add(object supplier_ID, object goods_ID, double unit, double unit_Cost, DateTime date)
         {
-            return new DataAccess.Invoice.Purchase().Add(supplier_ID, goods_ID, unit, unit_Cost, date);
+            return new DataAccess.Invoice.Purchase().Insert(supplier_ID, goods_ID, unit, unit_Cost, date);
         }
 
         private void InitializeComponent()

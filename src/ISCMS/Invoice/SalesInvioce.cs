@@ -14,7 +14,7 @@ namespace ISCMS.Invoice
 
         public override int Add(object client_ID, object goods_ID, double unit, double unit_Cost, DateTime date)
         {
-            return new DataAccess.Invoice.Sales().Add(client_ID, goods_ID, unit, unit_Cost, date);
+            return new DataAccess.Invoice.Sales().Insert(client_ID, goods_ID, unit, unit_Cost, date);
         }
 
         private void InitializeComponent()
