@@ -77,28 +77,14 @@ namespace ISCMS.Tests
         public void RefusedSaveShowsTheReasonAndEntersNothing()
         {
             Database.Fresh("insert into Supplier(Supplier_Name) values('Acme');");
-            bool shown = false;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms)
-                    if (open.Modal)
-                    {
-                        shown = true;
-                        open.Close();
-                        timer.Stop();
-                        return;
-                    }
-            };
-            using (timer)
+            Form shown;
             using (MainForm form = new MainForm())
             {
                 form.Show();
                 form.Open("Purchase_Invoice", false);
-                timer.Start();
-                ((Button)form.FormBase.Controls["SaveB"]).PerformClick();
+                shown = Database.CloseModal(() => ((Button)form.FormBase.Controls["SaveB"]).PerformClick());
             }
-            Assert.True(shown);
+            Assert.NotNull(shown);
             Assert.Equal(0L, Database.Scalar("select count(*) from Purchase_Invoice"));
         }
     }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using ISCMS;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -60,6 +62,31 @@ namespace ISCMS.Tests
                     return command.ExecuteScalar();
                 }
             }
+        }
+
+        /// <summary>
+        /// Runs the action and closes the first modal window (dialog or message) it shows; returns that window.
+        /// </summary>
+        public static Form CloseModal(Action action)
+        {
+            Form shown = null;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (modal != null)
+                    {
+                        timer.Stop();
+                        shown = modal;
+                        modal.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
         }
     }
 }

@@ -120,21 +120,8 @@ namespace ISCMS.Tests
             {
                 List list = Load(form, "Carrier_List");
                 list.ShowPage(1);
-                Form opened = null;
-                Timer timer = new Timer();
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    opened = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (opened != null)
-                    {
-                        timer.Stop();
-                        opened.Close();
-                    }
-                };
-                timer.Start();
-                typeof(System.Windows.Forms.Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(list.Items()[1], new object[] { EventArgs.Empty });
+                Form opened = Database.CloseModal(() => typeof(System.Windows.Forms.Control)
+                    .GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list.Items()[1], new object[] { EventArgs.Empty }));
 
                 Assert.IsType<ISCMS.MasterFiles.Carrier.Carrier>(opened);
                 Assert.Equal("17", opened.Tag);

@@ -79,23 +79,9 @@ namespace ISCMS.Tests
         public void ARefusedSaveShowsAMessageAndKeepsTheDialogOpen()
         {
             Database.Fresh();
-            int messages = 0;
-            using (Timer timer = new Timer())
             using (Form form = this.Open("Carrier", null))
             {
-                timer.Interval = 300;
-                timer.Tick += delegate
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                    {
-                        messages++;
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                Save(form, "textBox2", "Ann");
-                timer.Stop();
-                Assert.Equal(1, messages);
+                Assert.NotNull(Database.CloseModal(() => Save(form, "textBox2", "Ann")));
                 Assert.Equal(DialogResult.None, form.DialogResult);
                 Assert.True(form.Visible);
             }

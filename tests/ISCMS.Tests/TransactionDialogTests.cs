@@ -42,23 +42,9 @@ namespace ISCMS.Tests
             Database.Fresh();
             using (MainForm form = new MainForm())
             using (Form dialog = form.BaseFactory("In-bound_Receive", Base.GLocation_ID, form, true))
-            using (Timer timer = new Timer())
             {
-                string shown = null;
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms)
-                        if (open != form && open != dialog)
-                        {
-                            shown = open.Text;
-                            open.Close();
-                            timer.Stop();
-                            return;
-                        }
-                };
                 dialog.Show();
-                timer.Start();
-                ((Button)dialog.Controls["save"]).PerformClick();
+                string shown = Database.CloseModal(() => ((Button)dialog.Controls["save"]).PerformClick()).Text;
 
                 Assert.Equal(dialog.Text, shown);
                 Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
