@@ -1,21 +1,9 @@
-using System.Windows.Forms;
-
 namespace ISCMS.Order.Control
 {
+    /// <summary>
+    /// A row of the list (docked at the top by the list's designer code).
+    /// </summary>
     public class SalesItem : ISCMS.Main.Item
     {
-        public SalesItem()
-        {
-            this.InitializeComponent();
-            this.Dock = DockStyle.Top;
-        }
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            this.Name = "SalesItem";
-            this.Size = new System.Drawing.Size(655, 23);
-            this.ResumeLayout(false);
-        }
     }
 }

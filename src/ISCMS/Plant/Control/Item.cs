@@ -1,21 +1,9 @@
-using System.Windows.Forms;
-
 namespace ISCMS.Plant.Control
 {
+    /// <summary>
+    /// A row of the list (docked at the top by the list's designer code).
+    /// </summary>
     public class Item : ISCMS.Main.Item
     {
-        public Item()
-        {
-            this.InitializeComponent();
-            this.Dock = DockStyle.Top;
-        }
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            this.Name = "Item";
-            this.Size = new System.Drawing.Size(655, 23);
-            this.ResumeLayout(false);
-        }
     }
 }
