@@ -105,10 +105,9 @@ namespace ISCMS.Tests
             Database.Fresh(Seed);
             using (MainForm form = new MainForm())
             {
-                Item row = Load(form, "Plant_Event_List").Items().First(item => item.Text.Contains("RM in Transit"));
-                Assert.Equal(Color.Orange, row.BackColor);
-                row = Load(form, "Plant_Event_List").Items().First(item => item.Text.Contains("FG Sold"));
-                Assert.Equal(Color.DarkBlue, row.BackColor);
+                List list = Load(form, "Plant_Event_List");
+                Assert.Equal(Color.Orange, list.Items().First(item => item.Text.Contains("RM in Transit")).BackColor);
+                Assert.Equal(Color.DarkBlue, list.Items().First(item => item.Text.Contains("FG Sold")).BackColor);
             }
         }
 

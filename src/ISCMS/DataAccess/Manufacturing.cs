@@ -68,9 +68,7 @@ namespace ISCMS.DataAccess
             DateTime end = (DateTime)job["End_Date_Time"];
             this.Execute("update Job_Transaction set End_Date_Time = ? where Job_ID = ? and Status_ID = ?",
                 new OleDbParameter("@End_Date_Time", date), new OleDbParameter("@Job_ID", job_ID), new OleDbParameter("@Status_ID", status));
-            this.Execute("insert into Job_Transaction (Job_ID, Start_Date_Time, End_Date_Time, Status_ID) values (?, ?, ?, ?)",
-                new OleDbParameter("@Job_ID", job_ID), new OleDbParameter("@Start_Date_Time", date),
-                new OleDbParameter("@End_Date_Time", next == 3 && end > date ? end : date), new OleDbParameter("@Status_ID", next));
+            new Job().AddJobTransaction(job_ID, date, next == 3 && end > date ? end : date, next);
             this.Execute("update Job set Status_ID = ? where Job_ID = ?", new OleDbParameter("@Status_ID", next), new OleDbParameter("@Job_ID", job_ID));
             return next;
         }
