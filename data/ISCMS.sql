@@ -5,6 +5,7 @@ CREATE TABLE Goods_Unit (
     Goods_Unit_ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Goods_Unit_Name VARCHAR(50) NOT NULL
 );
+INSERT INTO Goods_Unit(Goods_Unit_Name) VALUES ('kg'), ('pcs'), ('litre'), ('metre');
 
 CREATE TABLE Goods (
     Goods_ID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -250,7 +251,7 @@ INSERT INTO Saved_Query(Name, Sql) VALUES ('FGAggCostOnDate', 'SELECT s.Goods_ID
 -- Stock and event views (Bars, GoodsBalloon): each goods' units under each status, from @Start_Date to @End_Date
 INSERT INTO Saved_Query(Name, Sql) VALUES ('RawMaterialStatusOnDate',
 'SELECT @End_Date AS Date, g.Goods_ID,
-    total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 1 THEN t.Unit END) AS Incomming_Current,
+    total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 1 THEN t.Unit WHEN t.Transaction_Type_ID = 2 AND t.Transaction_Status_ID = 5 THEN -t.Unit END) AS Incomming_Current,
     total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 2 THEN t.Unit END) AS Incomming_Expected,
     total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 3 THEN t.Unit END) AS Incomming_InProcess,
     total(CASE WHEN t.Transaction_Type_ID = 1 AND t.Transaction_Status_ID = 4 THEN t.Unit END) AS Incomming_Sold,

@@ -10,7 +10,6 @@ namespace ISCMS.Tests
     {
         // Raw material Steel (1) and Copper (2), finished goods Bolt (3) and Nut (4); March 2024 is the period.
         private const string Transactions =
-            "insert into Goods_Unit(Goods_Unit_Name) values('kg');" +
             "insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Steel', 1, 1), ('Copper', 1, 1), ('Bolt', 1, 0), ('Nut', 1, 0);" +
             "insert into [Transaction](Goods_ID, Date, Unit, Unit_Cost, Transaction_Type_ID, Transaction_Status_ID, Is_Raw_Material) values" +
             "(1, '2024-02-20 09:00:00', 9, 5, 2, 6, 1), (1, '2024-03-01 09:00:00', 100, 5, 1, 1, 1), (1, '2024-03-02 10:00:00', 10, 5, 2, 6, 1)," +

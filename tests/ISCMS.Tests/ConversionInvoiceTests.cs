@@ -6,8 +6,7 @@ namespace ISCMS.Tests
 {
     public class ConversionInvoiceTests
     {
-        private const string Records = "insert into Goods_Unit(Goods_Unit_Name) values('kg');" +
-            "insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Steel', 1, 1);" +
+        private const string Records = "insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Steel', 1, 1);" +
             "insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Chair', 1, 0);" +
             "insert into Supplier(Supplier_Name) values('Acme'); insert into Supplier(Supplier_Name) values('Brix');" +
             "insert into Client(Client_Name) values('Dana'); insert into Client(Client_Name) values('Emil');";

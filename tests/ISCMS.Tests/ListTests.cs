@@ -11,7 +11,6 @@ namespace ISCMS.Tests
     public class ListTests
     {
         private const string Seed =
-            "insert into Goods_Unit(Goods_Unit_Name) values('kg');" +
             "insert into Goods(Name, Description, Code, Goods_Unit_ID, Is_Raw_Material) values('Steel', 'Sheet', 'ST1', 1, 1), ('Chair', 'Seat', 'CH1', 1, 0);" +
             "insert into Supplier(Supplier_Name, Supplier_Address, Supplier_Email) values('Acme', 'Road 1', 'a@acme.com');" +
             "insert into Client(Client_Name, Client_Address, Client_Email) values('Zed Ltd', 'Ave 9', 'z@zed.com');" +

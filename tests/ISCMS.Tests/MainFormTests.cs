@@ -11,8 +11,7 @@ namespace ISCMS.Tests
         [Fact]
         public void StartLoadsTheParametersFromTheDatabase()
         {
-            Database.Fresh("insert into Goods_Unit(Goods_Unit_Name) values('kg');" +
-                "insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Steel', 1, 1);");
+            Database.Fresh("insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Steel', 1, 1);");
 
             using (MainForm form = new MainForm())
             {

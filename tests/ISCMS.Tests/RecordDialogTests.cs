@@ -7,8 +7,7 @@ namespace ISCMS.Tests
 {
     public class RecordDialogTests : IDisposable
     {
-        private const string Parties = "insert into Goods_Unit(Goods_Unit_Name) values('kg');" +
-            "insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Steel', 1, 1);" +
+        private const string Parties = "insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Steel', 1, 1);" +
             "insert into Supplier(Supplier_Name) values('Acme');" +
             "insert into Supplier(Supplier_Name) values('Beta');" +
             "insert into Client(Client_Name) values('Zeta');";
@@ -33,22 +32,28 @@ namespace ISCMS.Tests
         }
 
         [Fact]
-        public void SavingGoodsReloadsTheParameters()
+        public void SavingGoodsOnAFreshDatabaseReloadsTheParameters()
         {
-            Database.Fresh(Parties);
+            Database.Fresh();
             using (Form form = this.Open("Goods", null))
                 Save(form, "textBox1", "Bolt", "textBox3", "B1", "rawMaterialCheckBox.Checked", false);
-            Assert.Equal("Bolt|B1|1|0", Database.Scalar("select Name || '|' || Code || '|' || Goods_Unit_ID || '|' || Is_Raw_Material from Goods where Goods_ID = 2"));
-            Assert.Equal("Bolt", Base.dsData.Tables["Goods"].Rows[1]["Name"]);
+            Assert.Equal("Bolt|B1|1|0", Database.Scalar("select Name || '|' || Code || '|' || Goods_Unit_ID || '|' || Is_Raw_Material from Goods"));
+            Assert.Equal("Bolt", Base.dsData.Tables["Goods"].Rows[0]["Name"]);
         }
 
         [Fact]
-        public void SavingAnInvoiceRecordsAPurchaseInvoice()
+        public void AnInvoiceOffersASupplierSavedJustNowAndRecordsAPurchaseInvoice()
         {
             Database.Fresh(Parties);
+            using (Form form = this.Open("Supplier", null))
+                Save(form, "textBox1", "Gamma");
             using (Form form = this.Open("Invoice", null))
-                Save(form, "supplierComboBox.SelectedValue", 2L, "unitNumeric.Value", 5m, "unitCostNumeric.Value", 2.5m, "datePicker.Value", new DateTime(2024, 3, 1));
-            Assert.Equal("2|1|5.0|2.5|2024-03-01", Database.Scalar("select Supplier_ID || '|' || Goods_ID || '|' || Unit || '|' || Unit_Cost || '|' || date(Date) from Purchase_Invoice"));
+            {
+                ((ComboBox)form.Controls["supplierComboBox"]).SelectedValue = 3L;
+                Assert.Equal("Gamma", form.Controls["supplierComboBox"].Text);
+                Save(form, "unitNumeric.Value", 5m, "unitCostNumeric.Value", 2.5m, "datePicker.Value", new DateTime(2024, 3, 1));
+            }
+            Assert.Equal("3|1|5.0|2.5|2024-03-01", Database.Scalar("select Supplier_ID || '|' || Goods_ID || '|' || Unit || '|' || Unit_Cost || '|' || date(Date) from Purchase_Invoice"));
         }
 
         [Fact]

@@ -5,8 +5,7 @@ namespace ISCMS.Tests
 {
     public class TransactionDialogTests
     {
-        private const string Goods = "insert into Goods_Unit(Goods_Unit_Name) values('kg');" +
-            "insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Steel', 1, 1);" +
+        private const string Goods = "insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Steel', 1, 1);" +
             "insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Bolt', 1, 0);";
 
         [Theory]
@@ -64,6 +63,7 @@ namespace ISCMS.Tests
                     dialog.Show();
                     ((NumericUpDown)dialog.Controls["finishedUnit"]).Value = 10;
                     ((NumericUpDown)dialog.Controls["rawUnit"]).Value = 30;
+                    ((NumericUpDown)dialog.Controls["unitCost"]).Value = 2.5m;
                     ((Button)dialog.Controls["save"]).PerformClick();
                     Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 }
@@ -71,7 +71,7 @@ namespace ISCMS.Tests
                 Assert.Equal("1/2/10.0/2", Database.Scalar("select Job_ID || '/' || Goods_ID || '/' || Unit || '/' || Status_ID from Job"));
                 Assert.Equal(1L, Database.Scalar("select count(*) from Job_Transaction p join Job j on j.Job_ID = p.Job_ID " +
                     "and p.Start_Date_Time = j.Start_Date_Time and p.End_Date_Time = j.End_Date_Time and p.Status_ID = 2"));
-                Assert.Equal("1/1/30.0/2/2/1", Database.Scalar("select Job_ID || '/' || Goods_ID || '/' || Unit || '/' || " +
+                Assert.Equal("1/1/30.0/2.5/2/2/1", Database.Scalar("select Job_ID || '/' || Goods_ID || '/' || Unit || '/' || Unit_Cost || '/' || " +
                     "Transaction_Type_ID || '/' || Transaction_Status_ID || '/' || Is_Raw_Material from [Transaction]"));
 
                 using (Form dialog = form.BaseFactory("Job", Base.GLocation_ID, form, true))
@@ -80,8 +80,23 @@ namespace ISCMS.Tests
                     dialog.Show();
                     Assert.Equal("Job 1", dialog.Text);
                     Assert.Equal(30m, ((NumericUpDown)dialog.Controls["rawUnit"]).Value);
+                    Assert.Equal(2.5m, ((NumericUpDown)dialog.Controls["unitCost"]).Value);
                     Assert.False(dialog.Controls["save"].Visible);
                 }
+            }
+        }
+
+        [Fact]
+        public void AJobWithNoRawMaterialIsRefusedAndRecordsNothing()
+        {
+            Database.Fresh("insert into Goods(Name, Goods_Unit_ID, Is_Raw_Material) values('Bolt', 1, 0);");
+            using (MainForm form = new MainForm())
+            using (Form dialog = form.BaseFactory("Job", Base.GLocation_ID, form, true))
+            {
+                dialog.Show();
+                Assert.Equal(dialog.Text, Database.CloseModal(() => ((Button)dialog.Controls["save"]).PerformClick()).Text);
+                Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+                Assert.Equal("0/0", Database.Scalar("select (select count(*) from Job) || '/' || (select count(*) from Job_Transaction)"));
             }
         }
     }

@@ -58,11 +58,11 @@ namespace ISCMS.DataAccess
 		}
 
 		/// <summary>
-		/// The job with its raw material (goods and units of its raw-material transaction).
+		/// The job with its raw material (goods, units and unit cost of its raw-material transaction).
 		/// </summary>
 		public DataSet GetJob(int job_ID)
 		{
-			return this.Fill("select j.*, t.Goods_ID as Raw_Goods_ID, t.Unit as Raw_Unit from Job j left join [Transaction] t on t.Job_ID = j.Job_ID and t.Is_Raw_Material where j.Job_ID = ?",
+			return this.Fill("select j.*, t.Goods_ID as Raw_Goods_ID, t.Unit as Raw_Unit, t.Unit_Cost as Raw_Unit_Cost from Job j left join [Transaction] t on t.Job_ID = j.Job_ID and t.Is_Raw_Material where j.Job_ID = ?",
 				CommandType.Text, new OleDbParameter("@Job_ID", job_ID));
 		}
     }

@@ -19,6 +19,8 @@ namespace ISCMS.Dialog
         private System.Windows.Forms.ComboBox rawMaterial;
         private System.Windows.Forms.Label lblRawUnit;
         private System.Windows.Forms.NumericUpDown rawUnit;
+        private System.Windows.Forms.Label lblUnitCost;
+        private System.Windows.Forms.NumericUpDown unitCost;
         private System.Windows.Forms.Label lblStart;
         private System.Windows.Forms.DateTimePicker start;
         private System.Windows.Forms.Label lblEnd;
@@ -44,6 +46,8 @@ namespace ISCMS.Dialog
             this.rawMaterial = new System.Windows.Forms.ComboBox();
             this.lblRawUnit = new System.Windows.Forms.Label();
             this.rawUnit = new System.Windows.Forms.NumericUpDown();
+            this.lblUnitCost = new System.Windows.Forms.Label();
+            this.unitCost = new System.Windows.Forms.NumericUpDown();
             this.lblStart = new System.Windows.Forms.Label();
             this.start = new System.Windows.Forms.DateTimePicker();
             this.lblEnd = new System.Windows.Forms.Label();
@@ -52,6 +56,7 @@ namespace ISCMS.Dialog
             this.cancel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.finishedUnit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rawUnit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.unitCost)).BeginInit();
             this.SuspendLayout();
             // 
             // lblFinishedGoods
@@ -120,9 +125,25 @@ namespace ISCMS.Dialog
             this.rawUnit.Size = new System.Drawing.Size(100, 21);
             this.rawUnit.TabIndex = 3;
             // 
+            // lblUnitCost
+            // 
+            this.lblUnitCost.Location = new System.Drawing.Point(20, 140);
+            this.lblUnitCost.Name = "lblUnitCost";
+            this.lblUnitCost.Size = new System.Drawing.Size(110, 20);
+            this.lblUnitCost.Text = "Unit Cost";
+            // 
+            // unitCost
+            // 
+            this.unitCost.DecimalPlaces = 2;
+            this.unitCost.Location = new System.Drawing.Point(130, 137);
+            this.unitCost.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
+            this.unitCost.Name = "unitCost";
+            this.unitCost.Size = new System.Drawing.Size(100, 21);
+            this.unitCost.TabIndex = 4;
+            // 
             // lblStart
             // 
-            this.lblStart.Location = new System.Drawing.Point(20, 140);
+            this.lblStart.Location = new System.Drawing.Point(20, 170);
             this.lblStart.Name = "lblStart";
             this.lblStart.Size = new System.Drawing.Size(110, 20);
             this.lblStart.Text = "Start";
@@ -131,14 +152,14 @@ namespace ISCMS.Dialog
             // 
             this.start.CustomFormat = "yyyy-MM-dd HH:mm";
             this.start.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.start.Location = new System.Drawing.Point(130, 137);
+            this.start.Location = new System.Drawing.Point(130, 167);
             this.start.Name = "start";
             this.start.Size = new System.Drawing.Size(180, 21);
-            this.start.TabIndex = 4;
+            this.start.TabIndex = 5;
             // 
             // lblEnd
             // 
-            this.lblEnd.Location = new System.Drawing.Point(20, 170);
+            this.lblEnd.Location = new System.Drawing.Point(20, 200);
             this.lblEnd.Name = "lblEnd";
             this.lblEnd.Size = new System.Drawing.Size(110, 20);
             this.lblEnd.Text = "End";
@@ -147,34 +168,34 @@ namespace ISCMS.Dialog
             // 
             this.end.CustomFormat = "yyyy-MM-dd HH:mm";
             this.end.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.end.Location = new System.Drawing.Point(130, 167);
+            this.end.Location = new System.Drawing.Point(130, 197);
             this.end.Name = "end";
             this.end.Size = new System.Drawing.Size(180, 21);
-            this.end.TabIndex = 5;
+            this.end.TabIndex = 6;
             // 
             // save
             // 
-            this.save.Location = new System.Drawing.Point(130, 205);
+            this.save.Location = new System.Drawing.Point(130, 235);
             this.save.Name = "save";
             this.save.Size = new System.Drawing.Size(85, 25);
-            this.save.TabIndex = 6;
+            this.save.TabIndex = 7;
             this.save.Text = "Save";
             this.save.Click += new System.EventHandler(this.save_Click);
             // 
             // cancel
             // 
             this.cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.cancel.Location = new System.Drawing.Point(225, 205);
+            this.cancel.Location = new System.Drawing.Point(225, 235);
             this.cancel.Name = "cancel";
             this.cancel.Size = new System.Drawing.Size(85, 25);
-            this.cancel.TabIndex = 7;
+            this.cancel.TabIndex = 8;
             this.cancel.Text = "Cancel";
             // 
             // Job
             // 
             this.AcceptButton = this.save;
             this.CancelButton = this.cancel;
-            this.ClientSize = new System.Drawing.Size(335, 250);
+            this.ClientSize = new System.Drawing.Size(335, 280);
             this.Controls.Add(this.lblFinishedGoods);
             this.Controls.Add(this.finishedGoods);
             this.Controls.Add(this.lblFinishedUnit);
@@ -183,6 +204,8 @@ namespace ISCMS.Dialog
             this.Controls.Add(this.rawMaterial);
             this.Controls.Add(this.lblRawUnit);
             this.Controls.Add(this.rawUnit);
+            this.Controls.Add(this.lblUnitCost);
+            this.Controls.Add(this.unitCost);
             this.Controls.Add(this.lblStart);
             this.Controls.Add(this.start);
             this.Controls.Add(this.lblEnd);
@@ -197,6 +220,7 @@ namespace ISCMS.Dialog
             this.Load += new System.EventHandler(this.Job_Load);
             ((System.ComponentModel.ISupportInitialize)(this.finishedUnit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rawUnit)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.unitCost)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -210,6 +234,7 @@ namespace ISCMS.Dialog
             this.finishedUnit.Value = Convert.ToDecimal(job["Unit"]);
             this.rawMaterial.SelectedValue = job["Raw_Goods_ID"];
             this.rawUnit.Value = Convert.ToDecimal(job["Raw_Unit"] == DBNull.Value ? 0 : job["Raw_Unit"]);
+            this.unitCost.Value = Convert.ToDecimal(job["Raw_Unit_Cost"] == DBNull.Value ? 0 : job["Raw_Unit_Cost"]);
             this.start.Value = (DateTime)job["Start_Date_Time"];
             this.end.Value = (DateTime)job["End_Date_Time"];
             foreach (System.Windows.Forms.Control control in this.Controls)
@@ -223,10 +248,12 @@ namespace ISCMS.Dialog
             DataAccess.Job job = new DataAccess.Job();
             try
             {
+                if (this.rawMaterial.SelectedValue == null)
+                    throw new ApplicationException("Data error: NOT NULL constraint failed: Transaction.Goods_ID");
                 job.AddJob(this.finishedGoods.SelectedValue, (double)this.finishedUnit.Value, this.start.Value, this.end.Value, 2);
                 int job_ID = job.LastJobID();
                 job.AddJobTransaction(job_ID, this.start.Value, this.end.Value, 2);
-                job.AddTransaction(this.rawMaterial.SelectedValue, job_ID, this.start.Value, (double)this.rawUnit.Value, 0, (int)Transaction.Transactions.Kill_Stock, (int)Transaction.Areas.In_Transit, true);
+                job.AddTransaction(this.rawMaterial.SelectedValue, job_ID, this.start.Value, (double)this.rawUnit.Value, (double)this.unitCost.Value, (int)Transaction.Transactions.Kill_Stock, (int)Transaction.Areas.In_Transit, true);
                 this.DialogResult = DialogResult.OK;
             }
             catch (ApplicationException ex)

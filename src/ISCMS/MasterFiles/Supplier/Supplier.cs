@@ -19,6 +19,7 @@ namespace ISCMS.MasterFiles.Supplier
                 supplier.Insert(Value(this.textBox1), Value(this.textBox2), Value(this.textBox3));
             else
                 supplier.Update(this.ID, Value(this.textBox1), Value(this.textBox2), Value(this.textBox3));
+            Base.dsData = new ISCMS.DataAccess.Access().LoadParameters();
         }
 
         private void InitializeComponent()

@@ -1028,6 +1028,7 @@ namespace ISCMS.Control
                 temp = (Bar)barArrayList[i];
                 c = temp.color;
                 width = Convert.ToInt32(temp.final_Point) - Convert.ToInt32(temp.initial_Point);
+                if (width <= 0) { i++; continue; }
 
                 rect = new Rectangle(0, 0, width, 18);
                 rect.X = Convert.ToInt32(temp.initial_Point);
