@@ -28,7 +28,7 @@ namespace ISCMS.DataAccess
         }
 
         /// <summary>
-        /// Bars draws whole hours, and GDI+ refuses a gradient over an empty bar: a job or phase ends an hour after its start at the earliest.
+        /// Bars places bars by whole hours, so a job or phase shorter than an hour would have no width to show or click: it ends an hour after its start at the earliest.
         /// </summary>
         private static string End(string table)
         {
