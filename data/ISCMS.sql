@@ -176,7 +176,7 @@ INSERT INTO Saved_Query(Name, Sql) VALUES ('RawMaterialStatusOnDateByRM', 'SELEC
  total(CASE s.Kind WHEN ''2/6'' THEN s.Unit END) AS Outgoing_Waste
  FROM (SELECT DISTINCT Day FROM vChartTransaction WHERE Is_Raw_Material AND Goods_ID = @Goods_ID AND Day BETWEEN @Start_Date AND @End_Date) d
  JOIN vChartTransaction s ON s.Is_Raw_Material AND s.Goods_ID = @Goods_ID AND s.Day BETWEEN @Start_Date AND d.Day GROUP BY d.Day ORDER BY d.Day');
-INSERT INTO Saved_Query(Name, Sql) VALUES ('RawMaterialStatusOnDateCost', 'SELECT d.Day AS Date,
+INSERT INTO Saved_Query(Name, Sql) VALUES ('RawMaterialStatusOnDateCostByGoods', 'SELECT d.Day AS Date,
  total(CASE s.Kind WHEN ''1/1'' THEN s.Cost END) AS Incomming_Current, total(CASE s.Kind WHEN ''1/2'' THEN s.Cost END) AS Incomming_Expected,
  total(CASE s.Kind WHEN ''1/3'' THEN s.Cost END) AS Incomming_InProcess, total(CASE s.Kind WHEN ''1/4'' THEN s.Cost END) AS Incomming_Sold,
  total(CASE s.Kind WHEN ''2/2'' THEN s.Cost END) AS Outgoing_Expected, total(CASE s.Kind WHEN ''2/3'' THEN s.Cost END) AS Outgoing_InProcess,

@@ -76,6 +76,8 @@ namespace ISCMS
                     form.ShowDialog(this);
                 return;
             }
+            if (this.LastFormBase != null)
+                this.LastFormBase.Dispose();
             this.LastFormBase = this.FormBase;
             this.FormBase = this.BaseFactory(key, GLocation_ID, this);
             this.FormBase.Dock = DockStyle.Fill;

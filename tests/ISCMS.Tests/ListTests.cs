@@ -85,7 +85,7 @@ namespace ISCMS.Tests
         [Fact]
         public void AdvanceSearchKeepsTheMatchingRowsOnly()
         {
-            Database.Fresh(Seed);
+            Database.Fresh(Seed + "insert into Carrier(Carrier_name, Carrier_Personal, Carrier_Identity) values('Star* [A] 50%', 'P', 'I');");
             using (MainForm form = new MainForm())
             {
                 List list = Load(form, "Carrier_List");
@@ -95,6 +95,11 @@ namespace ISCMS.Tests
                 list.AdvanceSearch("Carrier_name", "nobody");
                 Assert.Empty(Shown(list));
                 Assert.Empty(List.Rows);
+
+                list.AdvanceSearch("Carrier_name", "*");
+                Assert.Single(Shown(list));
+                list.AdvanceSearch("Carrier_name", "* [A] 50%");
+                Assert.Single(Shown(list));
             }
         }
 

@@ -53,6 +53,26 @@ namespace ISCMS.Tests
             }
         }
 
+        [Fact]
+        public void ReadOnlyAndUnbindingPassOverRichAndMaskedTextBoxes()
+        {
+            Database.Fresh();
+            using (MainForm form = new MainForm())
+            using (Panel panel = new Panel())
+            {
+                TextBox text = new TextBox();
+                panel.Controls.AddRange(new System.Windows.Forms.Control[] { new RichTextBox(), new MaskedTextBox(), text });
+                form.SetReadOnlyProcess(panel, false);
+                Assert.True(text.ReadOnly);
+                form.UnBindControl(panel, false);
+
+                form.Open("Manufacturing_Material", false);
+                form.FormBase.SetReadOnlyProcess(panel, true);
+                Assert.False(text.ReadOnly);
+                form.FormBase.UnBindControl(panel, false);
+            }
+        }
+
         private static void Collect(ToolStripItemCollection items, List<string> keys)
         {
             foreach (ToolStripItem item in items)

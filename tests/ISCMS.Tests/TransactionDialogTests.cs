@@ -36,6 +36,27 @@ namespace ISCMS.Tests
         }
 
         [Fact]
+        public void EditModeShowsTheTransactionAndSavesOverIt()
+        {
+            Database.Fresh(Goods + "insert into [Transaction](Goods_ID, Date, Unit, Unit_Cost, Transaction_Type_ID, Transaction_Status_ID, Is_Raw_Material) " +
+                "values(1, '2026-12-01 08:00:00', 10, 2.5, 1, 1, 1);");
+            using (MainForm form = new MainForm())
+            using (Form dialog = new ISCMS.Dialog.Transaction(form, (int)ISCMS.Dialog.Transaction.Areas.General_Inventory, (int)ISCMS.Dialog.Transaction.Transactions.Receive, true, true, 1))
+            {
+                dialog.Show();
+                NumericUpDown unit = (NumericUpDown)dialog.Controls["unit"];
+                Assert.Equal(10m, unit.Value);
+                Assert.Equal(2.5m, ((NumericUpDown)dialog.Controls["unitCost"]).Value);
+                unit.Value = 7;
+                ((Button)dialog.Controls["save"]).PerformClick();
+
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.Equal("1/7.0/2.5/1/1/1", Database.Scalar("select count(*) || '/' || Unit || '/' || Unit_Cost || '/' || Goods_ID || '/' || " +
+                    "Transaction_Type_ID || '/' || Transaction_Status_ID from [Transaction]"));
+            }
+        }
+
+        [Fact]
         public void ASaveTheDatabaseRefusesShowsWhyAndKeepsTheDialogOpen()
         {
             Database.Fresh();

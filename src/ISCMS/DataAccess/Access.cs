@@ -125,6 +125,27 @@ namespace ISCMS.DataAccess
         }
 
         /// <summary>
+        /// The transaction of that key.
+        /// </summary>
+        public DataSet GetTransaction(int transaction_ID)
+        {
+            return this.Fill("select * from [Transaction] where Transaction_ID = ?", CommandType.Text, new OleDbParameter("@Transaction_ID", transaction_ID));
+        }
+
+        /// <summary>
+        /// Changes the goods, date, units and unit cost of a transaction; its type and status stay.
+        /// </summary>
+        public int UpdateTransaction(int transaction_ID, object goods_ID, DateTime date, double unit, double unit_Cost)
+        {
+            return this.Execute("update [Transaction] set Goods_ID = ?, [Date] = ?, Unit = ?, Unit_Cost = ? where Transaction_ID = ?",
+                new OleDbParameter("@Goods_ID", goods_ID ?? DBNull.Value),
+                new OleDbParameter("@Date", date),
+                new OleDbParameter("@Unit", unit),
+                new OleDbParameter("@Unit_Cost", unit_Cost),
+                new OleDbParameter("@Transaction_ID", transaction_ID));
+        }
+
+        /// <summary>
         /// The first day a stock position is counted from.
         /// </summary>
         public const string First_Date = "1900-01-01";

@@ -37,7 +37,7 @@ namespace ISCMS.DataAccess
 
         private DataSet ByDate(string select, string table, string start_Date, string end_Date)
         {
-            DataSet ds = this.Fill(select + " where date(j.Start_Date_Time) <= @End_Date and date(j.End_Date_Time) >= @Start_Date order by 1", CommandType.Text,
+            DataSet ds = this.Fill(select + " where date(j.End_Date_Time) >= @Start_Date and date(j.Start_Date_Time) <= @End_Date order by 1", CommandType.Text,
                 new OleDbParameter("@Start_Date", start_Date),
                 new OleDbParameter("@End_Date", end_Date));
             ds.Tables[0].TableName = table;

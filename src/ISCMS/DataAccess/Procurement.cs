@@ -229,7 +229,7 @@ namespace ISCMS.DataAccess
             DataSet ds = new DataSet();
 
             con = new OleDbConnection(connection);
-            dsCommand = new OleDbCommand("RawMaterialStatusOnDateCost");
+            dsCommand = new OleDbCommand("RawMaterialStatusOnDateCostByGoods");
             dsCommand.Connection = con;
 
             try

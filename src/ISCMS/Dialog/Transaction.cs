@@ -6,7 +6,8 @@ using ISCMS.DataAccess;
 namespace ISCMS.Dialog
 {
     /// <summary>
-    /// Records one stock movement: goods, units, unit cost and date, with the type and status of its menu key.
+    /// Records one stock movement: goods, units, unit cost and date, with the type and status of its menu key;
+    /// in edit mode it shows the transaction of that id and saves over it.
     /// </summary>
     public class Transaction : Hasan.FormCustom
     {
@@ -17,6 +18,8 @@ namespace ISCMS.Dialog
         private int area;
         private int transaction;
         private bool isRawMaterial;
+        private bool isEdit;
+        private int id;
         private System.Windows.Forms.Label lblGoods;
         private System.Windows.Forms.ComboBox goods;
         private System.Windows.Forms.Label lblUnit;
@@ -34,9 +37,19 @@ namespace ISCMS.Dialog
             this.area = area;
             this.transaction = transaction;
             this.isRawMaterial = isRawMaterial;
+            this.isEdit = isEdit;
+            this.id = id;
             this.Text = Title(area, transaction, isRawMaterial);
             this.goods.DataSource = GoodsView(isRawMaterial);
             this.date.Value = DateTime.Today;
+            if (isEdit)
+            {
+                DataRow row = new Access().GetTransaction(id).Tables[0].Rows[0];
+                this.goods.SelectedValue = row["Goods_ID"];
+                this.unit.Value = Convert.ToDecimal(row["Unit"]);
+                this.unitCost.Value = Convert.ToDecimal(row["Unit_Cost"]);
+                this.date.Value = (DateTime)row["Date"];
+            }
         }
 
         /// <summary>
@@ -186,7 +199,10 @@ namespace ISCMS.Dialog
         {
             try
             {
-                new Access().AddTransaction(this.goods.SelectedValue, null, this.date.Value, (double)this.unit.Value, (double)this.unitCost.Value, this.transaction, this.area, this.isRawMaterial);
+                if (this.isEdit)
+                    new Access().UpdateTransaction(this.id, this.goods.SelectedValue, this.date.Value, (double)this.unit.Value, (double)this.unitCost.Value);
+                else
+                    new Access().AddTransaction(this.goods.SelectedValue, null, this.date.Value, (double)this.unit.Value, (double)this.unitCost.Value, this.transaction, this.area, this.isRawMaterial);
                 this.DialogResult = DialogResult.OK;
             }
             catch (ApplicationException ex)

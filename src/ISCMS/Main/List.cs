@@ -148,7 +148,7 @@ namespace ISCMS.Main
         /// </summary>
         public void AdvanceSearch(string column, string value)
         {
-            exp = "Convert([" + column + "], 'System.String') like '%" + value.Replace("'", "''") + "%'";
+            exp = "Convert([" + column + "], 'System.String') like '%" + System.Text.RegularExpressions.Regex.Replace(value, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
             is_AdvanceSearch = true;
             this.LoadList();
         }

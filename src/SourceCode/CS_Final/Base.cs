@@ -341,7 +341,7 @@ namespace ISCMS
                     ch = (CheckBox)cont;
                     ch.Enabled = b;
                 }
-                if (s.IndexOf("TextBox") >= 0)
+                if (s.IndexOf(".TextBox") >= 0)
                 {
                     t = (TextBox)cont;
                     if (b)
@@ -453,7 +453,7 @@ namespace ISCMS
                         ch.DataBindings.RemoveAt(0);
                     }
                 }
-                if (s.IndexOf("TextBox") >= 0)
+                if (s.IndexOf(".TextBox") >= 0)
                 {
                     t = (TextBox)cont;
                     if (t.DataBindings.Count > 0)

@@ -59,7 +59,7 @@ namespace ISCMS.Main
                     CheckBox n = (CheckBox)c2;
                     n.Enabled = b;
                 }
-                if (k.IndexOf("TextBox") >= 0)
+                if (k.IndexOf(".TextBox") >= 0)
                 {
                     TextBox n = (TextBox)c2;
                     if (b == true)
@@ -163,7 +163,7 @@ namespace ISCMS.Main
                     if (n.DataBindings.Count > 0)
                         n.DataBindings.RemoveAt(0);
                 }
-                if (k.IndexOf("TextBox") >= 0)
+                if (k.IndexOf(".TextBox") >= 0)
                 {
                     TextBox n = (TextBox)c2;
                     if (n.DataBindings.Count > 0)
