@@ -1,7 +1,8 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting (MS Chart): its ChartAreas.Add throws
 // NotImplementedException on Mono. Declares only what ISCMS.Main.Chart and PlantSegregation call: a Chart
 // control with ChartAreas[0].AxisY.LabelStyle.Format, Titles and Series of Points (value, label, colour),
-// and paints plain columns, lines or pie slices in each point's colour, value labels in the axis format.
+// which starts, as the real one does, with no chart area and no series (the form adds them), and paints
+// plain columns, lines or pie slices in each point's colour, value labels in the axis format.
 using System.Collections.Generic;
 using System.Drawing;
 
@@ -11,8 +12,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Chart : System.Windows.Forms.Control
     {
-        public List<ChartArea> ChartAreas = new List<ChartArea> { new ChartArea() };
-        public List<Series> Series = new List<Series> { new Series() };
+        public List<ChartArea> ChartAreas = new List<ChartArea>();
+        public List<Series> Series = new List<Series>();
         public List<Title> Titles = new List<Title>();
 
         public Chart()

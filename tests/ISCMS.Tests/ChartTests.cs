@@ -100,6 +100,66 @@ namespace ISCMS.Tests
             Assert.Equal("Raw Material Waste by cost 2025-01-01 to 2025-01-31", chart.chart1.Titles[0].Text);
         }
 
+        [Fact]
+        public void FinishedGoodsNetProfitSegregationChartsShowTheChosenGoodsSales()
+        {
+            Main.Chart bar = Show("FG_Net_Profit_Segregation", Main.Chart.PlantSegment.Warehouse, Main.Chart.Charts.Bar, Main.Chart.ChartBy.Segregated_Cost, true, "Bolt");
+            Main.Chart line = Show("FG_Net_Profit_Segregation_Line", Main.Chart.PlantSegment.Warehouse, Main.Chart.Charts.Line, Main.Chart.ChartBy.Segregated_Cost, true, "Bolt");
+
+            AssertPoints(bar, SeriesChartType.Column, new[] { "2024-03-04" }, Cost("Goods_ID = 3 and Transaction_Type_ID = 2 and Transaction_Status_ID = 4"));
+            AssertPoints(line, SeriesChartType.Line, new[] { "2024-03-01", "2024-03-02", "2024-03-04" },
+                0, 0, Cost("Goods_ID = 3 and Transaction_Type_ID = 2 and Transaction_Status_ID = 4") - 10 * 20);
+        }
+
+        [Fact]
+        public void FinishedGoodsSalesQuantityChartsShowTheSoldAndReturnedFigures()
+        {
+            const string nutReturned = "insert into [Transaction](Goods_ID, Date, Unit, Unit_Cost, Transaction_Type_ID, Transaction_Status_ID, Is_Raw_Material) values(4, '2024-03-04 11:00:00', 3, 12, 1, 4, 0);";
+            Main.Chart sold = Show("FG_Sales_By_Quantity_Segregation_Line", Main.Chart.PlantSegment.Warehouse, Main.Chart.Charts.Line, Main.Chart.ChartBy.Segregated_Quantity, true, "Bolt");
+            Main.Chart returned = Show("FG_Sales_Return_By_Quantity_Aggregation_Line", Main.Chart.PlantSegment.Warehouse, Main.Chart.Charts.Line, Main.Chart.ChartBy.Cumulative_Quantity, false, sql: nutReturned);
+            Main.Chart pie = Show("FG_Sales_By_Quantity_Aggregation_Pie", Main.Chart.PlantSegment.Warehouse, Main.Chart.Charts.Pie, Main.Chart.ChartBy.Cumulative_Quantity, false);
+            Main.Chart pareto = Show("FG_Sales_Return_By_Quantity_Aggregation_Pareto", Main.Chart.PlantSegment.Warehouse, Main.Chart.Charts.Pareto, Main.Chart.ChartBy.Cumulative_Quantity, false, sql: nutReturned);
+
+            AssertPoints(sold, SeriesChartType.Line, new[] { "2024-03-01", "2024-03-02", "2024-03-04" }, 0, 0, 10);
+            AssertPoints(returned, SeriesChartType.Line, new[] { "2024-03-01", "2024-03-02", "2024-03-03", "2024-03-04" }, 0, 0, 0, 3);
+            AssertPoints(pie, SeriesChartType.Pie, new[] { "Bolt", "Nut" }, Cost("Goods_ID = 3 and Transaction_Type_ID = 2 and Transaction_Status_ID = 4"), 0);
+            AssertPoints(pareto, SeriesChartType.Column, new[] { "Bolt", "Nut" }, 0, 3 * 12);
+        }
+
+        [Fact]
+        public void FinishedGoodsSalesRatesShowTheChosenGoodsSales()
+        {
+            Main.Chart chart = Show("FG_Sales_Rates", Main.Chart.PlantSegment.Warehouse, Main.Chart.Charts.Kagi, Main.Chart.ChartBy.Rate, false, "Bolt");
+
+            AssertPoints(chart, SeriesChartType.Line, new[] { "2024-03-04" }, 0);
+        }
+
+        [Fact]
+        public void CurrentCostAggregationLinesShowTheStockOfAllGoodsAsOfEachDay()
+        {
+            Main.Chart raw = Show("RM_Current_By_Cost_Aggregation_Line", Main.Chart.PlantSegment.Procurement, Main.Chart.Charts.Line, Main.Chart.ChartBy.Cumulative_Cost, false);
+            Main.Chart finished = Show("FG_Current_By_Cost_Aggregation_Line", Main.Chart.PlantSegment.Warehouse, Main.Chart.Charts.Line, Main.Chart.ChartBy.Cumulative_Cost, false);
+
+            string stock = "case when Transaction_Type_ID = 1 and Transaction_Status_ID = 1 then 1 when Transaction_Type_ID = 2 and Transaction_Status_ID in (3, 6) then -1 else 0 end * Unit * Unit_Cost";
+            string rawFrom = "Is_Raw_Material and Date >= '2024-03-01' and Date < ", finishedFrom = "not Is_Raw_Material and Date >= '2024-03-01' and Date < ";
+            AssertPoints(raw, SeriesChartType.Line, new[] { "2024-03-01", "2024-03-02", "2024-03-03" },
+                Sum(stock, rawFrom + "'2024-03-02'"), Sum(stock, rawFrom + "'2024-03-03'"), Sum(stock, rawFrom + "'2024-03-04'"));
+            AssertPoints(finished, SeriesChartType.Line, new[] { "2024-03-01", "2024-03-02", "2024-03-03", "2024-03-04" },
+                Sum(stock, finishedFrom + "'2024-03-02'"), Sum(stock, finishedFrom + "'2024-03-03'"), Sum(stock, finishedFrom + "'2024-03-04'"), Sum(stock, finishedFrom + "'2024-03-05'"));
+        }
+
+        [Fact]
+        public void CurrentMinusReservedBarsSubtractEachDaysReservedFromItsCurrent()
+        {
+            const string reserved = "insert into [Transaction](Goods_ID, Date, Unit, Unit_Cost, Transaction_Type_ID, Transaction_Status_ID, Is_Raw_Material) values" +
+                "(1, '2024-03-01 15:00:00', 2, 5, 2, 2, 1), (1, '2024-03-03 15:00:00', 6, 5, 2, 2, 1), (3, '2024-03-02 15:00:00', 4, 20, 2, 2, 0);";
+            Main.Chart raw = Show("RM_Current_Minus_Reserved_By_Cost_Segregation", Main.Chart.PlantSegment.Procurement, Main.Chart.Charts.Bar, Main.Chart.ChartBy.Segregated_Cost, true, "Steel", reserved);
+            Main.Chart finished = Show("FG_Current_Minus_Reserved_By_Quantity_Aggregation_Bar", Main.Chart.PlantSegment.Warehouse, Main.Chart.Charts.Bar, Main.Chart.ChartBy.Cumulative_Quantity, false, sql: reserved);
+
+            AssertPoints(raw, SeriesChartType.Column, new[] { "2024-03-01", "2024-03-01", "2024-03-03" }, 100 * 5, -2 * 5, -6 * 5);
+            AssertPoints(finished, SeriesChartType.Column, new[] { "2024-03-01", "2024-03-02" }, 30, -4);
+        }
+
         /// <summary>
         /// Opens the key's chart through the main window, sets its period (and goods) and presses Show.
         /// </summary>
@@ -109,7 +169,25 @@ namespace ISCMS.Tests
             MainForm form = new MainForm();
             form.Show();
             form.Open(key, false);
-            Main.Chart chart = (Main.Chart)form.FormBase;
+            return Draw(form, (Main.Chart)form.FormBase, from, to, goods);
+        }
+
+        /// <summary>
+        /// Shows in the main window a chart name that Base.BaseFactory does not route, made as it makes its siblings,
+        /// over the transactions (and sql's) of March 2024.
+        /// </summary>
+        private static Main.Chart Show(string name, Main.Chart.PlantSegment segment, Main.Chart.Charts charts, Main.Chart.ChartBy chartBy, bool isSegregation, string goods = null, string sql = "")
+        {
+            Database.Fresh(Transactions + sql);
+            MainForm form = new MainForm();
+            form.Show();
+            Main.Chart chart = new Main.Chart(name, segment, charts, chartBy, isSegregation);
+            form.mainPanel.Controls.Add(chart);
+            return Draw(form, chart, "2024-03-01", "2024-03-31", goods);
+        }
+
+        private static Main.Chart Draw(MainForm form, Main.Chart chart, string from, string to, string goods)
+        {
             ((DateTimePicker)chart.Controls.Find("fromDate", true)[0]).Value = DateTime.Parse(from);
             ((DateTimePicker)chart.Controls.Find("toDate", true)[0]).Value = DateTime.Parse(to);
             if (goods != null)

@@ -104,6 +104,8 @@ namespace ISCMS.Main
 
         private void InitializeComponent()
         {
+            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+            System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();
             this.panel1 = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
             this.fromDate = new System.Windows.Forms.DateTimePicker();
@@ -188,6 +190,8 @@ namespace ISCMS.Main
             // 
             // chart1
             // 
+            this.chart1.ChartAreas.Add(chartArea1);
+            this.chart1.Series.Add(series1);
             this.chart1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chart1.Font = new System.Drawing.Font("Verdana", 8F);
             this.chart1.Location = new System.Drawing.Point(0, 72);

@@ -136,7 +136,7 @@ namespace ISCMS
                 case "RM_Cumulative_Cost_Line_Chart":
                     return new Chart(Form, Chart.PlantSegment.Procurement, Chart.Charts.Line, Chart.ChartBy.Segregated_Cost, false);
                 case "RM_Rates":
-                    return new Chart(Form, Chart.PlantSegment.Procurement, Chart.Charts.Kagi, Chart.ChartBy.Segregated_Cost, false);
+                    return new Chart(Form, Chart.PlantSegment.Procurement, Chart.Charts.Kagi, Chart.ChartBy.Rate, false);
 
 
                 case "Manufacturing_Events":

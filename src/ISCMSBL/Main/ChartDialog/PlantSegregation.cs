@@ -178,7 +178,7 @@ namespace ISCMS.Main.ChartDialog
                         return Convert.ToInt32(_chart.rows[index]["Cost"]);
                     case "RM_Current_Minus_Reserved_By_Cost_Segregation":
                         _chart._serial_Color = Color.GreenYellow;
-                        return Convert.ToInt32(_chart.rows[index]["Cost"]);
+                        return Convert.ToInt32(_chart.rows[index]["Cost"]) * (Convert.ToInt32(_chart.rows[index]["Transaction_Type_ID"]) == 2 ? -1 : 1);
                     case "RM_Reserved_By_Cost_Segregation":
                         _chart._serial_Color = Color.DarkBlue;
                         return Convert.ToInt32(_chart.rows[index]["Cost"]);
@@ -205,7 +205,7 @@ namespace ISCMS.Main.ChartDialog
                         return Convert.ToInt32(_chart.rows[index]["Cost"]);
                     case "RM_Current_Minus_Reserved_By_Cost_Aggregation_Bar":
                         _chart._serial_Color = Color.GreenYellow;
-                        return Convert.ToInt32(_chart.rows[index]["Cost"]);
+                        return Convert.ToInt32(_chart.rows[index]["Cost"]) * (Convert.ToInt32(_chart.rows[index]["Transaction_Type_ID"]) == 2 ? -1 : 1);
                     case "RM_Reserved_By_Cost_Aggregation_Bar":
                         _chart._serial_Color = Color.DarkBlue;
                         return Convert.ToInt32(_chart.rows[index]["Cost"]);
@@ -236,7 +236,7 @@ namespace ISCMS.Main.ChartDialog
                         return Convert.ToInt32(_chart.rows[index]["Unit"]);
                     case "RM_Current_Minus_Reserved_By_Quantity_Segregation":
                         _chart._serial_Color = Color.GreenYellow;
-                        return Convert.ToInt32(_chart.rows[index]["Unit"]);
+                        return Convert.ToInt32(_chart.rows[index]["Unit"]) * (Convert.ToInt32(_chart.rows[index]["Transaction_Type_ID"]) == 2 ? -1 : 1);
                     case "RM_Reserved_By_Quantity_Segregation":
                         _chart._serial_Color = Color.DarkBlue;
                         return Convert.ToInt32(_chart.rows[index]["Unit"]);
@@ -263,7 +263,7 @@ namespace ISCMS.Main.ChartDialog
                         return Convert.ToInt32(_chart.rows[index]["Unit"]);
                     case "RM_Current_Minus_Reserved_By_Quantity_Aggregation_Bar":
                         _chart._serial_Color = Color.GreenYellow;
-                        return Convert.ToInt32(_chart.rows[index]["Unit"]);
+                        return Convert.ToInt32(_chart.rows[index]["Unit"]) * (Convert.ToInt32(_chart.rows[index]["Transaction_Type_ID"]) == 2 ? -1 : 1);
                     case "RM_Reserved_By_Quantity_Aggregation_Bar":
                         _chart._serial_Color = Color.DarkBlue;
                         return Convert.ToInt32(_chart.rows[index]["Unit"]);
@@ -533,7 +533,7 @@ namespace ISCMS.Main.ChartDialog
                         return pr.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material ");
                     case "RM_Current_Minus_Reserved_By_Cost_Segregation":
                         _chart._title = _chart._goods_Name + " Raw Material current - Reserve by cost " + _chart._period;
-                        return pr.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material ");
+                        return pr.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" (Transaction_Type_ID = 1 and Transaction_Status_ID = 1 or Transaction_Type_ID = 2 and Transaction_Status_ID = 2) and Is_Raw_Material ");
                     case "RM_Reserved_By_Cost_Segregation":
                         _chart._title = _chart._goods_Name + " Raw Material Reserve by cost " + _chart._period;
                         return pr.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 2 and Transaction_Status_ID = 2 and Is_Raw_Material ");
@@ -560,7 +560,7 @@ namespace ISCMS.Main.ChartDialog
                         return pr.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material ");
                     case "RM_Current_Minus_Reserved_By_Cost_Aggregation_Bar":
                         _chart._title = "Raw Material Current - Reserve  by cost " + _chart._period;
-                        return pr.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material ");
+                        return pr.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" (Transaction_Type_ID = 1 and Transaction_Status_ID = 1 or Transaction_Type_ID = 2 and Transaction_Status_ID = 2) and Is_Raw_Material ");
                     case "RM_Reserved_By_Cost_Aggregation_Bar":
                         _chart._title = "Raw Material Reserve by cost " + _chart._period;
                         return pr.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 2 and Transaction_Status_ID = 2 and Is_Raw_Material ");
@@ -593,7 +593,7 @@ namespace ISCMS.Main.ChartDialog
                         return pr.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material ");
                     case "RM_Current_Minus_Reserved_By_Quantity_Segregation":
                         _chart._title = _chart._goods_Name + " Raw Material current - Reserve by Quantity " + _chart._period;
-                        return pr.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material ");
+                        return pr.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" (Transaction_Type_ID = 1 and Transaction_Status_ID = 1 or Transaction_Type_ID = 2 and Transaction_Status_ID = 2) and Is_Raw_Material ");
                     case "RM_Reserved_By_Quantity_Segregation":
                         _chart._title = _chart._goods_Name + " Raw Material Reserve by Quantity " + _chart._period;
                         return pr.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 2 and Transaction_Status_ID = 2 and Is_Raw_Material ");
@@ -620,7 +620,7 @@ namespace ISCMS.Main.ChartDialog
                         return pr.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material ");
                     case "RM_Current_Minus_Reserved_By_Quantity_Aggregation_Bar":
                         _chart._title = "Raw Material Current - Reserve  by Quantity " + _chart._period;
-                        return pr.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material ");
+                        return pr.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" (Transaction_Type_ID = 1 and Transaction_Status_ID = 1 or Transaction_Type_ID = 2 and Transaction_Status_ID = 2) and Is_Raw_Material ");
                     case "RM_Reserved_By_Quantity_Aggregation_Bar":
                         _chart._title = "Raw Material Reserve by Quantity " + _chart._period;
                         return pr.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 2 and Transaction_Status_ID = 2 and Is_Raw_Material ");
@@ -694,7 +694,7 @@ namespace ISCMS.Main.ChartDialog
                     case "RM_Current_By_Cost_Aggregation_Line":
                         _chart._serial_Color = Color.Green;
                         _chart._title = _chart._goods_Name + " Raw Material Current cost " + _chart._period;
-                        return pr.RawMaterialStatusOnDateCostByGoods(_chart._start_Date, _chart._end_Date,_chart._goods_ID).Tables[0].Select();
+                        return pr.RawMaterialStatusOnDateCostAll(_chart._start_Date, _chart._end_Date).Tables[0].Select();
                     case "RM_Current_Minus_Reserved_By_Cost_Aggregation_Line":
                         _chart._serial_Color = Color.GreenYellow;
                         _chart._title = _chart._goods_Name + " Raw Material current - Reserved cost " + _chart._period;
@@ -1466,7 +1466,7 @@ namespace ISCMS.Main.ChartDialog
                         return Convert.ToInt32(_chart.rows[index]["Cost"]);
                     case "FG_Current_Minus_Reserved_By_Cost_Segregation":
                         _chart._serial_Color = Color.GreenYellow;
-                        return Convert.ToInt32(_chart.rows[index]["Cost"]);
+                        return Convert.ToInt32(_chart.rows[index]["Cost"]) * (Convert.ToInt32(_chart.rows[index]["Transaction_Type_ID"]) == 2 ? -1 : 1);
                     case "FG_Reserved_By_Cost_Segregation":
                         _chart._serial_Color = Color.DarkBlue;
                         return Convert.ToInt32(_chart.rows[index]["Cost"]);
@@ -1479,7 +1479,7 @@ namespace ISCMS.Main.ChartDialog
                     case "FG_Gross_Profit_Segregation":
                         _chart._serial_Color = Color.DarkBlue;
                         return Convert.ToInt32(_chart.rows[index]["Cost"]);
-                    case "FG_Net_Profit_By_Cost_Segregation":
+                    case "FG_Net_Profit_Segregation":
                         _chart._serial_Color = Color.DarkBlue;
                         return Convert.ToInt32(_chart.rows[index]["Cost"]);
                 }
@@ -1505,7 +1505,7 @@ namespace ISCMS.Main.ChartDialog
                         return Convert.ToInt32(_chart.rows[index]["Cost"]);
                     case "FG_Current_Minus_Reserved_By_Cost_Aggregation_Bar":
                         _chart._serial_Color = Color.GreenYellow;
-                        return Convert.ToInt32(_chart.rows[index]["Cost"]);
+                        return Convert.ToInt32(_chart.rows[index]["Cost"]) * (Convert.ToInt32(_chart.rows[index]["Transaction_Type_ID"]) == 2 ? -1 : 1);
                     case "FG_Reserved_By_Cost_Aggregation_Bar":
                         _chart._serial_Color = Color.DarkBlue;
                         return Convert.ToInt32(_chart.rows[index]["Cost"]);
@@ -1548,7 +1548,7 @@ namespace ISCMS.Main.ChartDialog
                         return Convert.ToInt32(_chart.rows[index]["Unit"]);
                     case "FG_Current_Minus_Reserved_By_Quantity_Segregation":
                         _chart._serial_Color = Color.GreenYellow;
-                        return Convert.ToInt32(_chart.rows[index]["Unit"]);
+                        return Convert.ToInt32(_chart.rows[index]["Unit"]) * (Convert.ToInt32(_chart.rows[index]["Transaction_Type_ID"]) == 2 ? -1 : 1);
                     case "FG_Reserved_By_Quantity_Segregation":
                         _chart._serial_Color = Color.DarkBlue;
                         return Convert.ToInt32(_chart.rows[index]["Unit"]);
@@ -1581,7 +1581,7 @@ namespace ISCMS.Main.ChartDialog
                         return Convert.ToInt32(_chart.rows[index]["Unit"]);
                     case "FG_Current_Minus_Reserved_By_Quantity_Aggregation_Bar":
                         _chart._serial_Color = Color.GreenYellow;
-                        return Convert.ToInt32(_chart.rows[index]["Unit"]);
+                        return Convert.ToInt32(_chart.rows[index]["Unit"]) * (Convert.ToInt32(_chart.rows[index]["Transaction_Type_ID"]) == 2 ? -1 : 1);
                     case "FG_Reserved_By_Quantity_Aggregation_Bar":
                         _chart._serial_Color = Color.DarkBlue;
                         return Convert.ToInt32(_chart.rows[index]["Unit"]);
@@ -1699,10 +1699,10 @@ namespace ISCMS.Main.ChartDialog
                         return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
                     case "FG_Sales_Return_By_Quantity_Segregation_Line":
                         _chart._serial_Color = Color.DarkBlue;
-                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
+                        return Convert.ToInt32(_chart.rows[index]["Incomming_Sold"]);
                     case "FG_Sales_By_Quantity_Segregation_Line":
                         _chart._serial_Color = Color.DarkBlue;
-                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
+                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Sold"]);
                     default:
                         break;
                 }
@@ -1729,9 +1729,9 @@ namespace ISCMS.Main.ChartDialog
                     case "FG_Reserved_By_Quantity_Aggregation_Line":
                         return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
                     case "FG_Sales_Return_By_Quantity_Aggregation_Line":
-                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
+                        return Convert.ToInt32(_chart.rows[index]["Incomming_Sold"]);
                     case "FG_Sales_By_Quantity_Aggregation_Line":
-                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
+                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Sold"]);
                 }
             }
             return 0;
@@ -1804,10 +1804,10 @@ namespace ISCMS.Main.ChartDialog
                         return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
                     case "FG_Sales_Return_By_Quantity_Aggregation_Pie":
                         _chart._serial_Color = Color.DarkBlue;
-                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
+                        return Convert.ToInt32(_chart.rows[index]["Incomming_Sold"]);
                     case "FG_Sales_By_Quantity_Aggregation_Pie":
                         _chart._serial_Color = Color.DarkBlue;
-                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
+                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Sold"]);
 
                 }
             }
@@ -1877,10 +1877,10 @@ namespace ISCMS.Main.ChartDialog
                         return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
                     case "FG_Sales_Return_By_Quantity_Aggregation_Pareto":
                         _chart._serial_Color = Color.DarkBlue;
-                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
+                        return Convert.ToInt32(_chart.rows[index]["Incomming_Sold"]);
                     case "FG_Sales_By_Quantity_Aggregation_Pareto":
                         _chart._serial_Color = Color.DarkBlue;
-                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Expected"]);
+                        return Convert.ToInt32(_chart.rows[index]["Outgoing_Sold"]);
                 }
             }
             return 100;
@@ -1914,7 +1914,7 @@ namespace ISCMS.Main.ChartDialog
                         return war.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 ");
                     case "FG_Current_Minus_Reserved_By_Cost_Segregation":
                         _chart._title = _chart._goods_Name + " Finished Goods current - Reserve by cost " + _chart._period;
-                        return war.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 ");
+                        return war.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" (Transaction_Type_ID = 1 and Transaction_Status_ID = 1 or Transaction_Type_ID = 2 and Transaction_Status_ID = 2) ");
                     case "FG_Reserved_By_Cost_Segregation":
                         _chart._title = _chart._goods_Name + " Finished Goods Reserve by cost " + _chart._period;
                         return war.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 2 and Transaction_Status_ID = 2 ");
@@ -1953,7 +1953,7 @@ namespace ISCMS.Main.ChartDialog
                         return war.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material = false");
                     case "FG_Current_Minus_Reserved_By_Cost_Aggregation_Bar":
                         _chart._title = "Finished Goods Current - Reserve  by cost " + _chart._period;
-                        return war.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material = false");
+                        return war.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" (Transaction_Type_ID = 1 and Transaction_Status_ID = 1 or Transaction_Type_ID = 2 and Transaction_Status_ID = 2) and Is_Raw_Material = false");
                     case "FG_Reserved_By_Cost_Aggregation_Bar":
                         _chart._title = "Finished Goods Reserve by cost " + _chart._period;
                         return war.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 2 and Transaction_Status_ID = 2 and Is_Raw_Material = false");
@@ -1998,7 +1998,7 @@ namespace ISCMS.Main.ChartDialog
                         return war.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material = false ");
                     case "FG_Current_Minus_Reserved_By_Quantity_Segregation":
                         _chart._title = _chart._goods_Name + " Finished Goods current - Reserve by Quantity " + _chart._period;
-                        return war.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material = false");
+                        return war.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" (Transaction_Type_ID = 1 and Transaction_Status_ID = 1 or Transaction_Type_ID = 2 and Transaction_Status_ID = 2) and Is_Raw_Material = false");
                     case "FG_Reserved_By_Quantity_Segregation":
                         _chart._title = _chart._goods_Name + " Finished Goods Reserve by Quantity " + _chart._period;
                         return war.TransactionCostQuantityByDayGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select(" Transaction_Type_ID = 2 and Transaction_Status_ID = 2 and Is_Raw_Material = false");
@@ -2031,7 +2031,7 @@ namespace ISCMS.Main.ChartDialog
                         return war.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material = false");
                     case "FG_Current_Minus_Reserved_By_Quantity_Aggregation_Bar":
                         _chart._title = "Finished Goods Current - Reserve  by Quantity " + _chart._period;
-                        return war.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 1 and Transaction_Status_ID = 1 and Is_Raw_Material = false");
+                        return war.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" (Transaction_Type_ID = 1 and Transaction_Status_ID = 1 or Transaction_Type_ID = 2 and Transaction_Status_ID = 2) and Is_Raw_Material = false");
                     case "FG_Reserved_By_Quantity_Aggregation_Bar":
                         _chart._title = "Finished Goods Reserve by Quantity " + _chart._period;
                         return war.TransactionCostQuatityByDay(_chart._start_Date, _chart._end_Date).Tables[0].Select(" Transaction_Type_ID = 2 and Transaction_Status_ID = 2 and Is_Raw_Material = false ");
@@ -2094,7 +2094,7 @@ namespace ISCMS.Main.ChartDialog
                         _chart._serial_Color = Color.DarkBlue;
                         _chart._title = _chart._goods_Name + " Finished Goods Gross Profit " + _chart._period;
                         return war.FinishedGoodsStatusOnDateCostByGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select();
-                    case "FG_Net_Profit_Line":
+                    case "FG_Net_Profit_Segregation_Line":
                         _chart._serial_Color = Color.DarkBlue;
                         _chart._title = _chart._goods_Name + " Finished Goods Net Profit " + _chart._period;
                         return war.FinishedGoodsStatusOnDateCostByGoods(_chart._start_Date, _chart._end_Date, _chart._goods_ID).Tables[0].Select();
@@ -2127,7 +2127,7 @@ namespace ISCMS.Main.ChartDialog
                     case "FG_Current_By_Cost_Aggregation_Line":
                         _chart._serial_Color = Color.Green;
                         _chart._title = _chart._goods_Name + " Finished Goods Current cost " + _chart._period;
-                        return war.FinishedGoodsStatusOnDateCostByGoods(_chart._start_Date, _chart._end_Date,_chart._goods_ID).Tables[0].Select();
+                        return war.FinishedGoodsStatusOnDateCostAll(_chart._start_Date, _chart._end_Date).Tables[0].Select();
                     case "FG_Current_Minus_Reserved_By_Cost_Aggregation_Line":
                         _chart._serial_Color = Color.GreenYellow;
                         _chart._title = _chart._goods_Name + " Finished Goods current - Reserved cost " + _chart._period;
@@ -2428,7 +2428,7 @@ namespace ISCMS.Main.ChartDialog
                     return war.GetKagiList(_chart._goods_ID).Tables[0].Select(" Transaction_Status_ID = 1 and Transaction_Type_ID = 1 ");
                 case "FG_Sales_Rates":
                     _chart._title = _chart._goods_Name + " Finished Goods Sales cost " + _chart._period;
-                    return war.GetKagiList(_chart._goods_ID).Tables[0].Select(" Transaction_Status_ID = 2 and Transaction_Type_ID = 4 ");
+                    return war.GetKagiList(_chart._goods_ID).Tables[0].Select(" Transaction_Status_ID = 4 and Transaction_Type_ID = 2 ");
             }
             return new DataRow[0];
         }
