@@ -485,9 +485,9 @@ namespace ISCMS.Plant
 			string unit            = Rows[i]["Unit"].ToString();
 			unit = (unit.Length > 8) ? unit.Remove(8) : unit;
 			string costPerUnit     = String.Format("{0:c}", Rows[i]["Unit_Cost"]);
-			costPerUnit = (costPerUnit.Length > 15) ? costPerUnit.Remove(10) : costPerUnit;
+			costPerUnit = (costPerUnit.Length > 15) ? costPerUnit.Remove(15) : costPerUnit;
 			string cost            = String.Format("{0:c}", Rows[i]["Cost"]);
-			cost = (cost.Length > 15) ? cost.Remove(10) : cost;
+			cost = (cost.Length > 15) ? cost.Remove(15) : cost;
 			string transitType     = "";
 			if ( Convert.ToBoolean(Rows[i]["Is_Raw_Material"])== true )
 			{

@@ -80,13 +80,13 @@ namespace ISCMS.Procurement
             string date = Rows[i]["Date_Time"].ToString();
             date = date.Length > 20 ? date.Remove(20) : date;
             string j = Rows[i]["Job_ID"].ToString();
-            j = j.Length > 6 ? j.Remove(7) : j;
+            j = j.Length > 6 ? j.Remove(6) : j;
             string uni = Rows[i]["Unit"].ToString();
             uni = uni.Length > 8 ? uni.Remove(8) : uni;
             string u_cost = string.Format("{0:c}", Rows[i]["Unit_Cost"]);
-            u_cost = u_cost.Length > 15 ? u_cost.Remove(10) : u_cost;
+            u_cost = u_cost.Length > 15 ? u_cost.Remove(15) : u_cost;
             string cost = string.Format("{0:c}", Rows[i]["Cost"]);
-            cost = cost.Length > 15 ? cost.Remove(10) : cost;
+            cost = cost.Length > 15 ? cost.Remove(15) : cost;
             string status = "";
             if (Convert.ToBoolean(Rows[i]["Is_Raw_Material"]))
             {

@@ -68,13 +68,13 @@ namespace ISCMS.Warehouse
             string s_date = Rows[i]["Date_Time"].ToString();
             s_date = s_date.Length > 20 ? s_date.Remove(20) : s_date;
             string s_job = Rows[i]["Job_ID"].ToString();
-            s_job = s_job.Length > 6 ? s_job.Remove(7) : s_job;
+            s_job = s_job.Length > 6 ? s_job.Remove(6) : s_job;
             string s_unit = Rows[i]["Unit"].ToString();
             s_unit = s_unit.Length > 8 ? s_unit.Remove(8) : s_unit;
             string s_UnitCost = string.Format("{0:c}", Rows[i]["Unit_Cost"]);
-            s_UnitCost = s_UnitCost.Length > 15 ? s_UnitCost.Remove(10) : s_UnitCost;
+            s_UnitCost = s_UnitCost.Length > 15 ? s_UnitCost.Remove(15) : s_UnitCost;
             string s_cost = string.Format("{0:c}", Rows[i]["Cost"]);
-            s_cost = s_cost.Length > 15 ? s_cost.Remove(10) : s_cost;
+            s_cost = s_cost.Length > 15 ? s_cost.Remove(15) : s_cost;
             string s_type = "";
 
 

@@ -66,6 +66,22 @@ namespace ISCMS.Tests
             }
         }
 
+        [Theory]
+        [InlineData("Procurement_Event_List")]
+        [InlineData("Warehouse_Event_List")]
+        public void EventRowsCutASevenCharacterJobIdToSix(string key)
+        {
+            Database.Fresh(Seed + "insert into [Transaction](Goods_ID, Job_ID, Date, Unit, Unit_Cost, Transaction_Type_ID, Transaction_Status_ID, Is_Raw_Material) values(1, 1234567, '2026-12-04 00:00:00', 1, 2.5, 2, 3, 1);");
+            using (MainForm form = new MainForm())
+            {
+                Load(form, "Plant_Event_List");
+                form.Open(key, false);
+                List list = (List)form.FormBase;
+                list.LoadList(); // the rows the plant's list loaded, the job's own among them
+                Assert.Contains(list.Items(), item => item.Text.Contains("|123456 "));
+            }
+        }
+
         [Fact]
         public void PagesHoldFifteenRowsAndNextShowsTheRest()
         {

@@ -11,6 +11,7 @@ namespace ISCMS.Control
 
 		public Legend():base()
 		{
+			InitializeComponent();
 		}
 
 		public int GradientType
@@ -49,6 +50,9 @@ namespace ISCMS.Control
             GraphicsPath p= new GraphicsPath();
             p.AddRectangle(r);
             g.FillRectangle(brush, r);   
+            brush.Dispose();
+            path.Dispose();
+            p.Dispose();
 		}
 
 		private LinearGradientMode GetLinearGradientMode()

@@ -74,7 +74,7 @@ namespace ISCMS.Invoice
 
             string  Sr1 = Convert.ToString(i + 1);
             string  Name = Rows[i]["name"].ToString();
-            Name = (Name.Length > 15) ? Name.Remove(10) : Name;
+            Name = (Name.Length > 15) ? Name.Remove(15) : Name;
             string  Desc = Rows[i]["Description"].ToString();
             Desc = (Desc.Length > 15) ? Desc.Remove(15) : Desc;
             string  Code = Rows[i]["Code"].ToString();

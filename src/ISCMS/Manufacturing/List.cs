@@ -112,10 +112,10 @@ namespace ISCMS.Manufacturing
             unit = unit.Length > 8 ? unit.Remove(8) : unit;
 
             string unitCost = String.Format("{0:c}", ISCMS.Main.List.Rows[i]["Unit_Cost"]);
-            unitCost = unitCost.Length > 15 ? unitCost.Remove(10) : unitCost;
+            unitCost = unitCost.Length > 15 ? unitCost.Remove(15) : unitCost;
 
             string cost = String.Format("{0:c}", ISCMS.Main.List.Rows[i]["Cost"]);
-            cost = cost.Length > 15 ? cost.Remove(10) : cost;
+            cost = cost.Length > 15 ? cost.Remove(15) : cost;
 
             string status = "";
 

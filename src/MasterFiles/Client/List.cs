@@ -99,7 +99,7 @@ namespace ISCMS.MasterFiles.Client
 
 			string sn = Convert.ToString( i + 1 );
 			string Name = ISCMS.Main.List.Rows[i]["Client_Name"].ToString();
-			Name = ( Name.Length > 15 ) ? Name.Remove(10) : Name;
+			Name = ( Name.Length > 15 ) ? Name.Remove(15) : Name;
 
 			string dimension = ISCMS.Main.List.Rows[i]["Client_Address"].ToString();
 			dimension = ( dimension.Length > 15 ) ? dimension.Remove(15) : dimension;

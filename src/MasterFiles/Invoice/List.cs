@@ -106,7 +106,7 @@ namespace ISCMS.MasterFiles.Invoice
 
 			string sn = Convert.ToString( i + 1 );
 			string name = ISCMS.Main.List.Rows[i]["name"].ToString();
-			name = ( name.Length > 15 ) ? name.Remove(10) : name;
+			name = ( name.Length > 15 ) ? name.Remove(15) : name;
 
 			string description = ISCMS.Main.List.Rows[i]["Description"].ToString();
 			description = ( description.Length > 15 ) ? description.Remove(15) : description;

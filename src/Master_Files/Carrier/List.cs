@@ -56,7 +56,7 @@ namespace ISCMS.MasterFiles.Carrier
             StringBuilder sb = new StringBuilder();
             string @string = Convert.ToString(i + 1);
             string text = ISCMS.Main.List.Rows[i]["Carrier_name"].ToString();
-            text = ((text.Length > 15) ? text.Remove(10) : text);
+            text = ((text.Length > 15) ? text.Remove(15) : text);
             string text2 = ISCMS.Main.List.Rows[i]["Carrier_Personal"].ToString();
             text2 = ((text2.Length > 15) ? text2.Remove(15) : text2);
             string text3 = ISCMS.Main.List.Rows[i]["Carrier_Identity"].ToString();

@@ -106,7 +106,7 @@ namespace ISCMS.Invoice
 			
 			string Sr = Convert.ToString(i + 1);
 			string Name = Rows[i]["name"].ToString();
-			Name = (Name.Length > 15) ? Name.Remove(10): Name; 
+			Name = (Name.Length > 15) ? Name.Remove(15): Name; 
 			string Description = Rows[i]["Description"].ToString();
 			Description = (Description.Length > 15)? Description.Remove(15) : Description;
 			string Code = Rows[i]["Code"].ToString();

@@ -61,7 +61,7 @@ namespace ISCMS.MasterFiles.Order
             StringBuilder sb = new StringBuilder();
             string sr = Convert.ToString((i+1));
             string a = Rows[i]["name"].ToString();
-            a = a.Length > 15 ? a.Remove(10) : a;
+            a = a.Length > 15 ? a.Remove(15) : a;
             string b = Rows[i]["Description"].ToString();
             b = b.Length > 15 ? b.Remove(15) : b;
             string c = Rows[i]["Code"].ToString();

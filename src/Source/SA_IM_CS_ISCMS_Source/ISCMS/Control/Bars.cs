@@ -266,16 +266,14 @@ namespace ISCMS.Control
 
         protected override void OnMouseLeave(EventArgs e)
         {
-            base.OnMouseHover(e);
+            base.OnMouseLeave(e);
             
-            Bar_MouseLeave(new object(),new EventArgs());
             Invalidate();
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            Bar_MouseMove(new object(), e);
             Invalidate();
         }
 
@@ -715,7 +713,7 @@ namespace ISCMS.Control
                                 {
                                     barArray[i].color = Color.Black;
                                 }
-                                if (Convert.ToInt32(rows[i]["Status_ID"]) == 4)
+                                if (Convert.ToInt32(rows[i]["Status_ID"]) == 5)
                                 {
                                     barArray[i].color = Color.DimGray;
                                 }
@@ -1034,6 +1032,7 @@ namespace ISCMS.Control
                 rect.X = Convert.ToInt32(temp.initial_Point);
                 rect.Y += 4;
 
+                path.Dispose();
                 path = new GraphicsPath();
 
                 path.AddRectangle(rect);
@@ -1078,6 +1077,7 @@ namespace ISCMS.Control
 
             if (MainForm.data == null)
             {
+                mut.ReleaseMutex();
                 return;
             }
 
@@ -1089,6 +1089,7 @@ namespace ISCMS.Control
 
             if (!IdentifyBarContext(tagCon))
             {
+                mut.ReleaseMutex();
                 return;
             }
             GenerateCurrentContextBarResutset(tagCon);
@@ -1102,7 +1103,7 @@ namespace ISCMS.Control
             FindFontBounds();
             Bitmap bmp = new Bitmap(this.Width, this.Height, pe.Graphics);
             Graphics g = Graphics.FromImage(bmp);
-            g.FillRectangle(new SolidBrush(Color.Transparent), this.ClientRectangle);
+            g.FillRectangle(Brushes.Transparent, this.ClientRectangle);
 
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.PixelOffsetMode = PixelOffsetMode.HighQuality;
@@ -1114,9 +1115,10 @@ namespace ISCMS.Control
             int num = 0;
             int w = 0;
             int number = 0;
+            Pen pen = new Pen(Color.Gray, 2);
             while (number <= 720)
             {
-                g.DrawLine(new Pen(Color.Gray, 2), w, 0, w, 35);
+                g.DrawLine(pen, w, 0, w, 35);
                 prefix = "";
 
                 SizeF test = g.MeasureString(prefix, Font, -1, StringFormat.GenericTypographic);
@@ -1127,6 +1129,10 @@ namespace ISCMS.Control
             }
                                         
             pe.Graphics.DrawImageUnscaled(bmp, 0, 0);
+            pen.Dispose();
+            gp.Dispose();
+            g.Dispose();
+            bmp.Dispose();
             pe.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             pe.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
         }
@@ -1141,6 +1147,8 @@ namespace ISCMS.Control
             Bitmap bmp = new Bitmap(5, 5);
             Graphics gra = Graphics.FromImage(bmp);
             SizeF MeasureSizeF = gra.MeasureString("0123456789", Font, -1, StringFormat.GenericTypographic);
+            gra.Dispose();
+            bmp.Dispose();
             bmp = new Bitmap((int)MeasureSizeF.Width, (int)MeasureSizeF.Height);
             gra = Graphics.FromImage(bmp);
             gra.FillRectangle(background, 0, 0, MeasureSizeF.Width, MeasureSizeF.Height);
@@ -1180,6 +1188,10 @@ namespace ISCMS.Control
                     }
                 }
             }
+            gra.Dispose();
+            bmp.Dispose();
+            background.Dispose();
+            forground.Dispose();
         }
         #endregion
 
@@ -1333,6 +1345,8 @@ namespace ISCMS.Control
             {
                 ControlPaint.DrawStringDisabled(g, Text, Font, BackColor, newRect, stringFormat);
             }
+            brush.Dispose();
+            stringFormat.Dispose();
         }
 
         private void DrawFocus(Graphics g)
@@ -1413,6 +1427,7 @@ namespace ISCMS.Control
             {
                 TimerBar.Stop();
                 TimerBar.Enabled = false;
+                TimerBar.Dispose();
                 TimerBar = new System.Windows.Forms.Timer();
                 TimerBar.Enabled = true;
                 TimerBar.Interval = 500;
@@ -1609,7 +1624,7 @@ namespace ISCMS.Control
 
             }
             
-            aForm = new VacantBalloon(tag, iD + "__" + this._sameBaloonTimes.ToString() + "__" + this.counter.ToString());
+            aForm = new VacantBalloon(tag, iD);
         
             aForm.setBalloonPosition(FindForm(), po);
             poBaloonLast = po;
