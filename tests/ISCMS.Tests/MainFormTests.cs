@@ -24,7 +24,7 @@ namespace ISCMS.Tests
         public void MenuCarriesEveryKeyOfBothFactories()
         {
             Database.Fresh();
-            string source = File.ReadAllText(Path.Combine(Database.Root, "src", "SourceCode", "CS_Final", "Base.cs"));
+            string source = File.ReadAllText(Path.Combine(Database.Root, "src", "ISCMS", "Base.cs"));
             List<string> keys = new List<string>();
             foreach (Match m in Regex.Matches(source, "case \"([^\"]+)\":"))
                 keys.Add(m.Groups[1].Value);
