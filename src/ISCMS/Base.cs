@@ -30,8 +30,7 @@ namespace ISCMS
         {
             if (Base.dsData == null)
             {
-                Access access = new Access();
-                Base.dsData = access.LoadParameters();
+                Base.dsData = new Access().LoadParameters();
             }
         }
 

@@ -109,7 +109,7 @@ namespace ISCMS.DataAccess
         }
 
         /// <summary>
-        /// Records one stock movement: type 1 incoming or 2 outgoing, with its status (DESIGN: Transaction).
+        /// Records one stock movement: type 1 incoming or 2 outgoing, with its status.
         /// </summary>
         public int AddTransaction(object goods_ID, object job_ID, DateTime date, double unit, double unit_Cost, int transaction_Type_ID, int transaction_Status_ID, bool is_Raw_Material)
         {

@@ -60,7 +60,7 @@ namespace ISCMS.Plant
                 return;
             DataRow row = (DataRow)this.Orders.SelectedItems[0].Tag;
             new DataAccess.Access().AddTransaction(Convert.ToInt32(row["Goods_ID"]), null, DateTime.Today, Convert.ToDouble(row["Unit"]),
-                Convert.ToDouble(row["Unit_Cost"]), this.transaction_Type_ID, 2, this.is_Raw_Material);
+                Convert.ToDouble(row["Unit_Cost"]), this.transaction_Type_ID, (int)Dialog.Transaction.Areas.In_Transit, this.is_Raw_Material);
             this.SetConverted(Convert.ToInt32(row[0]));
             this.LoadOrders();
         }

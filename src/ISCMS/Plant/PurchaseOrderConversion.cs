@@ -7,7 +7,7 @@ namespace ISCMS.Plant
     /// </summary>
     public class PurchaseOrderConversion : OrderConversionBase
     {
-        public PurchaseOrderConversion() : base(1, true)
+        public PurchaseOrderConversion() : base((int)Dialog.Transaction.Transactions.Receive, true)
         {
             this.InitializeComponent();
         }

@@ -7,7 +7,7 @@ namespace ISCMS.Plant
     /// </summary>
     public class SalesOrderConversion : OrderConversionBase
     {
-        public SalesOrderConversion() : base(2, false)
+        public SalesOrderConversion() : base((int)Dialog.Transaction.Transactions.Kill_Stock, false)
         {
             this.InitializeComponent();
         }
