@@ -50,9 +50,7 @@ namespace ISCMS.Manufacturing
 
             deriveClass = "Manufacturing_List";
 
-            ISCMS.DataAccess.Manufacturing dataSource = new ISCMS.DataAccess.Manufacturing();
-
-            ISCMS.Main.List.data = dataSource.GetList();
+            ISCMS.Main.List.data = new ISCMS.DataAccess.Manufacturing().GetList();
 
             this.LoadList();
 

@@ -434,9 +434,7 @@ namespace ISCMS.Plant
 			HideControls();
 			RoundLoading.Visible = true;
 			deriveClass = "Plant_List";
-			ISCMS.DataAccess.Plant adp = new ISCMS.DataAccess.Plant();
-			
-			data = adp.GetList();
+			data = new ISCMS.DataAccess.Plant().GetList();
 			LoadList();
 			
 			DisplayList( true );

@@ -41,8 +41,7 @@ namespace ISCMS.Procurement
             HideControls();
             RoundLoading.Visible = true;
             deriveClass = "Procurement_List";
-            DataAccess.Procurement _loader = new DataAccess.Procurement();
-            data = _loader.GetList();
+            data = new DataAccess.Procurement().GetList();
             LoadList();
             DisplayList(true);
             RoundLoading.SendToBack();
@@ -79,10 +78,10 @@ namespace ISCMS.Procurement
             name = name.Length > 23 ? name.Remove(23) : name;
             string date = Rows[i]["Date_Time"].ToString();
             date = date.Length > 20 ? date.Remove(20) : date;
-            string j = Rows[i]["Job_ID"].ToString();
-            j = j.Length > 6 ? j.Remove(6) : j;
-            string uni = Rows[i]["Unit"].ToString();
-            uni = uni.Length > 8 ? uni.Remove(8) : uni;
+            string jobId = Rows[i]["Job_ID"].ToString();
+            jobId = jobId.Length > 6 ? jobId.Remove(6) : jobId;
+            string unit = Rows[i]["Unit"].ToString();
+            unit = unit.Length > 8 ? unit.Remove(8) : unit;
             string u_cost = string.Format("{0:c}", Rows[i]["Unit_Cost"]);
             u_cost = u_cost.Length > 15 ? u_cost.Remove(15) : u_cost;
             string cost = string.Format("{0:c}", Rows[i]["Cost"]);
@@ -113,8 +112,8 @@ namespace ISCMS.Procurement
             s.Append(e_type).Append(' ', Aligner(16, e_type.Length)).Append("|");
             s.Append(name).Append(' ', Aligner(32, name.Length)).Append("|");
             s.Append(date).Append(' ', Aligner(67, date.Length)).Append("|");
-            s.Append(j).Append(' ', Aligner(67, j.Length)).Append("|");
-            s.Append(uni).Append(' ', Aligner(37, uni.Length)).Append("|");
+            s.Append(jobId).Append(' ', Aligner(67, jobId.Length)).Append("|");
+            s.Append(unit).Append(' ', Aligner(37, unit.Length)).Append("|");
             s.Append(u_cost).Append(' ', Aligner(37, u_cost.Length)).Append("|");
             s.Append(cost).Append(' ', Aligner(37, cost.Length)).Append("|");
             s.Append(status).Append(' ', Aligner(37, status.Length)).Append("|");

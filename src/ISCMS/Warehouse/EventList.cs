@@ -23,8 +23,7 @@ namespace ISCMS.Warehouse
             RoundLoading.Visible = true;
             deriveClass = "Warehouse_List";
 
-            ISCMS.DataAccess.Warehouse a = new ISCMS.DataAccess.Warehouse();
-            data = a.GetList();
+            data = new ISCMS.DataAccess.Warehouse().GetList();
             LoadList();
             DisplayList(true);
             RoundLoading.SendToBack();
@@ -61,10 +60,10 @@ namespace ISCMS.Warehouse
             StringBuilder line = new StringBuilder();
 
             string s_sn = Convert.ToString(i + 1);
-            string s_item = Rows[i]["Event_Type"].ToString();
-            s_item = s_item.Length > 10 ? s_item.Remove(10) : s_item;
-            string s_wareHouse = Rows[i]["Name"].ToString();
-            s_wareHouse = s_wareHouse.Length > 23 ? s_wareHouse.Remove(23) : s_wareHouse;
+            string s_event = Rows[i]["Event_Type"].ToString();
+            s_event = s_event.Length > 10 ? s_event.Remove(10) : s_event;
+            string s_name = Rows[i]["Name"].ToString();
+            s_name = s_name.Length > 23 ? s_name.Remove(23) : s_name;
             string s_date = Rows[i]["Date_Time"].ToString();
             s_date = s_date.Length > 20 ? s_date.Remove(20) : s_date;
             string s_job = Rows[i]["Job_ID"].ToString();
@@ -140,8 +139,8 @@ namespace ISCMS.Warehouse
             s_type = s_type.Length > 25 ? s_type.Remove(25) : s_type;
 
             line.Append(s_sn).Append(' ', Aligner(5, s_sn.Length)).Append("|");
-            line.Append(s_item).Append(' ', Aligner(16, s_item.Length)).Append("|");
-            line.Append(s_wareHouse).Append(' ', Aligner(32, s_wareHouse.Length)).Append("|");
+            line.Append(s_event).Append(' ', Aligner(16, s_event.Length)).Append("|");
+            line.Append(s_name).Append(' ', Aligner(32, s_name.Length)).Append("|");
             line.Append(s_date).Append(' ', Aligner(67, s_date.Length)).Append("|");
             line.Append(s_job).Append(' ', Aligner(67, s_job.Length)).Append("|");
             line.Append(s_unit).Append(' ', Aligner(37, s_unit.Length)).Append("|");
