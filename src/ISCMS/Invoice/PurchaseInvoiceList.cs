@@ -46,8 +46,7 @@ namespace ISCMS.Invoice
 			HideControls();
 			RoundLoading.Visible = true;
 			deriveClass = "Goods_List";
-			Goods objGoods = new Goods();
-			data = objGoods.GetList();
+			data = new Goods().GetList();
 
 			LoadList();
 			DisplayList(true);

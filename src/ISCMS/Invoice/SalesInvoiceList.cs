@@ -22,7 +22,7 @@ namespace ISCMS.Invoice
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            for (int n = 0; n < 15; n++)
+            for (int n = 0; n < PageSize; n++)
                 this.PN.Controls.Add(new ISCMS.Invoice.Control.SalesItem());
         }
 
@@ -33,8 +33,7 @@ namespace ISCMS.Invoice
 
             deriveClass = "Goods_List";
 
-            Goods goods = new Goods();
-            data = goods.GetList();
+            data = new Goods().GetList();
 
             LoadList();
             DisplayList(true);

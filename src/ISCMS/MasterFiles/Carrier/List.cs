@@ -19,8 +19,7 @@ namespace ISCMS.MasterFiles.Carrier
             HideControls();
             RoundLoading.Visible = true;
             deriveClass = "Carrier_List";
-            ISCMS.DataAccess.Carrier carrier = new ISCMS.DataAccess.Carrier();
-            ISCMS.Main.List.data = carrier.GetList();
+            ISCMS.Main.List.data = new ISCMS.DataAccess.Carrier().GetList();
             LoadList();
             DisplayList(true);
             RoundLoading.SendToBack();
@@ -54,22 +53,22 @@ namespace ISCMS.MasterFiles.Carrier
         public override string Item_Row(int i, int item, System.Windows.Forms.Control.ControlCollection coll)
         {
             StringBuilder sb = new StringBuilder();
-            string @string = Convert.ToString(i + 1);
-            string text = ISCMS.Main.List.Rows[i]["Carrier_name"].ToString();
-            text = ((text.Length > 15) ? text.Remove(15) : text);
-            string text2 = ISCMS.Main.List.Rows[i]["Carrier_Personal"].ToString();
-            text2 = ((text2.Length > 15) ? text2.Remove(15) : text2);
-            string text3 = ISCMS.Main.List.Rows[i]["Carrier_Identity"].ToString();
-            text3 = ((text3.Length > 15) ? text3.Remove(15) : text3);
-            sb.Append(@string).Append(' ', Aligner(5, @string.Length)).Append("|")
-                .Append(text)
-                .Append(' ', Aligner(20, text.Length))
+            string sr = Convert.ToString(i + 1);
+            string name = ISCMS.Main.List.Rows[i]["Carrier_name"].ToString();
+            name = ((name.Length > 15) ? name.Remove(15) : name);
+            string personal = ISCMS.Main.List.Rows[i]["Carrier_Personal"].ToString();
+            personal = ((personal.Length > 15) ? personal.Remove(15) : personal);
+            string identity = ISCMS.Main.List.Rows[i]["Carrier_Identity"].ToString();
+            identity = ((identity.Length > 15) ? identity.Remove(15) : identity);
+            sb.Append(sr).Append(' ', Aligner(5, sr.Length)).Append("|")
+                .Append(name)
+                .Append(' ', Aligner(20, name.Length))
                 .Append("|")
-                .Append(text2)
-                .Append(' ', Aligner(77, text2.Length))
+                .Append(personal)
+                .Append(' ', Aligner(77, personal.Length))
                 .Append("|")
-                .Append(text3)
-                .Append(' ', Aligner(57, text3.Length))
+                .Append(identity)
+                .Append(' ', Aligner(57, identity.Length))
                 .Append("|");
             return sb.ToString();
         }

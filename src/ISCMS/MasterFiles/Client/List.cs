@@ -57,9 +57,7 @@ namespace ISCMS.MasterFiles.Client
 			HideControls();
 			RoundLoading.Visible = true;
 			deriveClass = "Client_List";
-			ISCMS.DataAccess.Client mf = new ISCMS.DataAccess.Client();
-
-			data = mf.GetList();
+			data = new ISCMS.DataAccess.Client().GetList();
 			LoadList();
 
 			DisplayList(true);
@@ -101,14 +99,14 @@ namespace ISCMS.MasterFiles.Client
 			string Name = ISCMS.Main.List.Rows[i]["Client_Name"].ToString();
 			Name = ( Name.Length > 15 ) ? Name.Remove(15) : Name;
 
-			string dimension = ISCMS.Main.List.Rows[i]["Client_Address"].ToString();
-			dimension = ( dimension.Length > 15 ) ? dimension.Remove(15) : dimension;
+			string address = ISCMS.Main.List.Rows[i]["Client_Address"].ToString();
+			address = ( address.Length > 15 ) ? address.Remove(15) : address;
 
 			string email = ISCMS.Main.List.Rows[i]["Client_Email"].ToString();
 			email = ( email.Length > 15 ) ? email.Remove(15) : email;
 			s.Append( sn ).Append(' ',this.Aligner( 5,sn.Length ) ).Append( "|" );
 			s.Append( Name ).Append( ' ', Aligner(20,Name.Length) ).Append( "|" );
-			s.Append( dimension ).Append( ' ', Aligner(77,dimension.Length) ).Append( "|" );
+			s.Append( address ).Append( ' ', Aligner(77,address.Length) ).Append( "|" );
 			s.Append( email ).Append( ' ', Aligner(57,email.Length) ).Append( "|" );
 			return s.ToString();
 		}

@@ -64,9 +64,7 @@ namespace ISCMS.MasterFiles.Invoice
 			HideControls();
 			RoundLoading.Visible = true;
 			deriveClass = "Invoice_List";
-			ISCMS.DataAccess.Invoice.Purchase bmf = new ISCMS.DataAccess.Invoice.Purchase();
-
-			data = bmf.GetList();
+			data = new ISCMS.DataAccess.Invoice.Purchase().GetList();
 			LoadList();
 
 			DisplayList(true);

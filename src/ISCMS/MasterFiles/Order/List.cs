@@ -18,9 +18,7 @@ namespace ISCMS.MasterFiles.Order
             HideControls();
             RoundLoading.Visible = true;
             deriveClass = "Order_List";
-            ISCMS.DataAccess.Order.Purchase order = new ISCMS.DataAccess.Order.Purchase();
-                    
-            data = order.GetList();
+            data = new ISCMS.DataAccess.Order.Purchase().GetList();
             LoadList();
             DisplayList(true);
             RoundLoading.SendToBack();
@@ -60,16 +58,16 @@ namespace ISCMS.MasterFiles.Order
         {
             StringBuilder sb = new StringBuilder();
             string sr = Convert.ToString((i+1));
-            string a = Rows[i]["name"].ToString();
-            a = a.Length > 15 ? a.Remove(15) : a;
-            string b = Rows[i]["Description"].ToString();
-            b = b.Length > 15 ? b.Remove(15) : b;
-            string c = Rows[i]["Code"].ToString();
-            c = c.Length > 15 ? c.Remove(15) : c;
+            string name = Rows[i]["name"].ToString();
+            name = name.Length > 15 ? name.Remove(15) : name;
+            string description = Rows[i]["Description"].ToString();
+            description = description.Length > 15 ? description.Remove(15) : description;
+            string code = Rows[i]["Code"].ToString();
+            code = code.Length > 15 ? code.Remove(15) : code;
             sb.Append(sr).Append(' ', Aligner(5, sr.Length)).Append("|");
-            sb.Append(a).Append(' ', Aligner(20, a.Length)).Append("|");
-            sb.Append(b).Append(' ', Aligner(77, b.Length)).Append("|");
-            sb.Append(c).Append(' ', Aligner(57, c.Length)).Append("|");
+            sb.Append(name).Append(' ', Aligner(20, name.Length)).Append("|");
+            sb.Append(description).Append(' ', Aligner(77, description.Length)).Append("|");
+            sb.Append(code).Append(' ', Aligner(57, code.Length)).Append("|");
             return sb.ToString();
         }
 

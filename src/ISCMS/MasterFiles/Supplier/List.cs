@@ -227,8 +227,7 @@ namespace ISCMS.MasterFiles.Supplier
             HideControls();
             RoundLoading.Visible = true;
             deriveClass = "Supplier_List";
-            var accessor = new DataAccess.Supplier();
-            data = accessor.GetList();
+            data = new DataAccess.Supplier().GetList();
             LoadList();
             DisplayList(true);
             RoundLoading.SendToBack();
