@@ -564,8 +564,7 @@ namespace ISCMS.Control
                     switch (option_ID)
                     {
                         case 0:
-                            TimeSpan tspan = new TimeSpan();
-                            tspan = (DateTime.Parse(rows[0]["Start_Date_Time"].ToString())) - (DateTime.Parse(m_Start_Date));
+                            TimeSpan tspan = (DateTime.Parse(rows[0]["Start_Date_Time"].ToString())) - (DateTime.Parse(m_Start_Date));
 
                             Bar[] temp = new Bar[1];
                             temp[0].initial_Point = (tspan.Days + 1) * (100 * m_ValuePerPixel) + (tspan.Hours) * Convert.ToSingle(2.5 * m_ValuePerPixel);
@@ -646,8 +645,7 @@ namespace ISCMS.Control
                             break;
 
                         case 1:
-                            TimeSpan tspan1 = new TimeSpan();
-                            tspan1 = (DateTime.Parse(rows[0]["Start_Date_Time"].ToString())) - (DateTime.Parse(m_Start_Date));
+                            TimeSpan tspan1 = (DateTime.Parse(rows[0]["Start_Date_Time"].ToString())) - (DateTime.Parse(m_Start_Date));
                             
                             Bar[] temp1 = new Bar[1];
                             temp1[0].initial_Point = (tspan1.Days + 1) * (100 * m_ValuePerPixel) + (tspan1.Hours) * Convert.ToSingle(2.5 * m_ValuePerPixel);
@@ -1061,8 +1059,7 @@ namespace ISCMS.Control
             mut.WaitOne();
             pevent.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             // Paint the background
-            Rectangle rect = new Rectangle();
-            rect = this.Bounds;
+            Rectangle rect = this.Bounds;
             PaintEventArgs a = new PaintEventArgs(pevent.Graphics, rect);
             base.InvokePaintBackground(this.Parent, a);
 

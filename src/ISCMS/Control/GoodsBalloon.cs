@@ -43,11 +43,11 @@ namespace ISCMS.Control
 
 		}
 
-		public GoodsBalloon(string filter,Bars sche,Color col,DataRow[] rows)
+		public GoodsBalloon(string filter,Bars bar,Color col,DataRow[] rows)
 		{
 			InitializeComponent();
 			m_Filter = filter;
-			m_Bar = sche;
+			m_Bar = bar;
 			statusColor = col;
 			m_rows = rows;
 
@@ -229,8 +229,8 @@ namespace ISCMS.Control
 			int Pers = this.m_Bar.Perspective_ID;
 			int Options = this.m_Bar.Option_ID;
 
-			string Unit = Base.dsData.Tables["Goods"].Select("Goods_ID = " + allrows[0]["Goods_ID"].ToString())[0]["Goods_Unit_ID"].ToString();
-			string Goods_Name = Base.dsData.Tables["Goods_Unit"].Select(" Goods_Unit_ID = " + Unit)[0]["Goods_Unit_Name"].ToString();
+			string Unit_ID = Base.dsData.Tables["Goods"].Select("Goods_ID = " + allrows[0]["Goods_ID"].ToString())[0]["Goods_Unit_ID"].ToString();
+			string Unit_Name = Base.dsData.Tables["Goods_Unit"].Select(" Goods_Unit_ID = " + Unit_ID)[0]["Goods_Unit_Name"].ToString();
 			
 			switch (Pers)
 			{
@@ -242,7 +242,7 @@ namespace ISCMS.Control
 						this.lblUnit.Text = Convert.ToString(
 							Convert.ToInt32(allrows[0]["Incomming_Current"]) - 
 							Convert.ToInt32(allrows[0]["Outgoing_InProcess"]) - 
-							Convert.ToInt32(allrows[0]["Outgoing_Waste"])) + " " + Goods_Name;
+							Convert.ToInt32(allrows[0]["Outgoing_Waste"])) + " " + Unit_Name;
 
 						this.lblStatus.Text = "Current Stock";
 						this.Header.Text = "Current Stock";
@@ -252,7 +252,7 @@ namespace ISCMS.Control
 
 					if (this.statusColor == Color.Orange)
 					{
-						this.lblUnit.Text = allrows[0]["Incomming_Expected"].ToString() + " " + Goods_Name;
+						this.lblUnit.Text = allrows[0]["Incomming_Expected"].ToString() + " " + Unit_Name;
 						this.lblStatus.Text = "Raw Material in Transit";
 						this.Header.Text = "Raw Material in Transit";
 						this.Header.BackColor = Color.Orange;
@@ -262,7 +262,7 @@ namespace ISCMS.Control
 
 					if (this.statusColor == Color.DarkBlue)
 					{
-						this.lblUnit.Text = allrows[0]["Outgoing_Expected"].ToString() + " " + Goods_Name;
+						this.lblUnit.Text = allrows[0]["Outgoing_Expected"].ToString() + " " + Unit_Name;
 						this.lblStatus.Text = "Reserve for Pending Job";
 						this.Header.Text = "Reserve for Pending Job";
 						this.Header.BackColor = Color.DarkBlue;
@@ -271,7 +271,7 @@ namespace ISCMS.Control
 
 					if (this.statusColor == Color.Yellow)
 					{
-						this.lblUnit.Text = allrows[0]["Outgoing_InProcess"].ToString() + " " + Goods_Name;
+						this.lblUnit.Text = allrows[0]["Outgoing_InProcess"].ToString() + " " + Unit_Name;
 						this.lblStatus.Text = "In Manufactureing Phase";
 						this.Header.Text = "In Manufactureing Phase";
 						this.Header.BackColor = Color.Yellow;
@@ -288,7 +288,7 @@ namespace ISCMS.Control
 						this.lblUnit.Text = Convert.ToString(
 							Convert.ToInt32(allrows[0]["Incomming_Current"]) - 
 							Convert.ToInt32(allrows[0]["Outgoing_InProcess"]) - 
-							Convert.ToInt32(allrows[0]["Outgoing_Waste"])) + " " + Goods_Name;
+							Convert.ToInt32(allrows[0]["Outgoing_Waste"])) + " " + Unit_Name;
 
 						this.lblStatus.Text = "Current Stock";
 						this.Header.Text = "Current Stock";
@@ -298,7 +298,7 @@ namespace ISCMS.Control
 
 					if (this.statusColor == Color.Orange)
 					{
-						this.lblUnit.Text = allrows[0]["Incomming_Expected"].ToString() + " " + Goods_Name;
+						this.lblUnit.Text = allrows[0]["Incomming_Expected"].ToString() + " " + Unit_Name;
 						this.lblStatus.Text = "In Pending Phase";
 						this.Header.Text = "In Pending Phase";
 						this.Header.BackColor = Color.Orange;
@@ -308,7 +308,7 @@ namespace ISCMS.Control
 
 					if (this.statusColor == Color.DimGray)
 					{
-						this.lblUnit.Text = allrows[0]["Outgoing_Expected"].ToString() + " " + Goods_Name;
+						this.lblUnit.Text = allrows[0]["Outgoing_Expected"].ToString() + " " + Unit_Name;
 						this.lblStatus.Text = "Reserve for Dispatch";
 						this.Header.Text = "Reserve for Dispatch";
 						this.Header.BackColor = Color.DimGray;
@@ -317,7 +317,7 @@ namespace ISCMS.Control
 
 					if (this.statusColor == Color.Yellow)
 					{
-						this.lblUnit.Text = allrows[0]["Incomming_InProcess"].ToString() + " " + Goods_Name;
+						this.lblUnit.Text = allrows[0]["Incomming_InProcess"].ToString() + " " + Unit_Name;
 						this.lblStatus.Text = "In Manufacturing Phase";
 						this.Header.Text = "In Manufacturing Phase";
 						this.Header.BackColor = Color.Yellow;
