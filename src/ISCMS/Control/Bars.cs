@@ -1281,7 +1281,7 @@ namespace ISCMS.Control
         private void DrawText(Graphics g)
         {
             SolidBrush brush = new SolidBrush(ForeColor);
-            RectangleF newRect = (RectangleF)contentRect;
+            RectangleF newRect = contentRect;
             if (!Enabled)
             {
                 brush.Color = SystemColors.GrayText;
@@ -1363,12 +1363,11 @@ namespace ISCMS.Control
             {
                 throw new System.ArgumentOutOfRangeException("percent");
             }
-            int tmpA = ((int)colorIn.A), tmpR = ((int)colorIn.R), tmpG = ((int)colorIn.G), tmpB = ((int)colorIn.B);
+            int tmpA = colorIn.A, tmpR = colorIn.R, tmpG = colorIn.G, tmpB = colorIn.B;
             tmpR = (tmpR) + (int)(((255 - tmpR) / 100f) * percent);
             tmpG = tmpG + (int)(((255 - tmpG) / 100f) * percent);
             tmpB = tmpB + (int)(((255 - tmpB) / 100f) * percent);
-            Color newColor = Color.FromArgb(tmpA, tmpR, tmpG, tmpB);
-            return newColor;
+            return Color.FromArgb(tmpA, tmpR, tmpG, tmpB);
         }
 
         private void InitializeComponent()
